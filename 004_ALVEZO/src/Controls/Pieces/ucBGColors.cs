@@ -1,0 +1,136 @@
+using System;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Drawing;
+using System.Linq;
+using System.Windows.Forms;
+using System.Xml.Serialization;
+
+using GraphicsLib;
+
+namespace ALVEZO.Controls.Pieces
+{
+    public partial class ucBGColors : UserControl, INotifyPropertyChanged
+    {
+        private Binding ColorBinder;
+        private DrawStyle _Style;
+        private Color _PC;
+        private Color _SC;
+
+        /// <summary>
+        /// On Windows Vista and later, unless FlickerFix is set, adds WS_EX_COMPOSITED so child
+        /// controls paint double-buffered.
+        /// </summary>
+        protected override CreateParams CreateParams
+        {
+            get
+            {
+                CreateParams cp = base.CreateParams;
+                if (Environment.OSVersion.Version.Major >= 6 && !Properties.Settings.Default.FlickerFix)
+                    cp.ExStyle |= 0x02000000;
+                return cp;
+            }
+        }
+
+        public ucBGColors()
+        {
+            InitializeComponent();
+            // This one binding makes a label's ForeColor follow the slider. ChangeColorTarget
+            // moves it between the two labels.
+            ColorBinder = new Binding("ForeColor", csSlider, "Color");
+            rbnPrimaryColor.Button.CheckedChanged += new EventHandler(ChangeColorTarget);
+            rbnSecondaryColor.Button.CheckedChanged += new EventHandler(ChangeColorTarget);
+            DrawStyle = Properties.Settings.Default.BackgroundType;
+            rbnPrimaryColor.Label.ForeColor = Properties.Settings.Default.BGPrimaryColor;
+            rbnSecondaryColor.Label.ForeColor = Properties.Settings.Default.BGSecondaryColor;
+            // One-way bindings copy each label's color into PrimaryColor and SecondaryColor, which
+            // raise PropertyChanged. Never stops these properties from writing back to the labels.
+            this.DataBindings.Add(new Binding("PrimaryColor", rbnPrimaryColor.Label, "ForeColor", true, DataSourceUpdateMode.Never));
+            this.DataBindings.Add(new Binding("SecondaryColor", rbnSecondaryColor.Label, "ForeColor", true, DataSourceUpdateMode.Never));
+        }
+
+        public DrawStyle DrawStyle
+        {
+            get
+            {
+                return _Style;
+            }
+            set
+            {
+                _Style = value;
+                bool TurnOn;
+                // Content disables the panel. Colors uses only the first color. Gradient enables
+                // both. Both leave First as the slider target.
+                switch (value)
+                {
+                    case DrawStyle.Content:
+                        this.Enabled = false;
+                        break;
+                    case DrawStyle.Colors:
+                        rbnPrimaryColor.Button.Checked = TurnOn = true;
+                        this.Enabled = TurnOn;
+                        rbnSecondaryColor.Enabled = false;
+                        break;
+                    case DrawStyle.Gradient:
+                        rbnSecondaryColor.Enabled = TurnOn = true;
+                        this.Enabled = TurnOn;
+                        if (!rbnPrimaryColor.Button.Checked)
+                            rbnPrimaryColor.Button.Checked = true;
+                        break;
+                }
+            }
+        }
+
+        private void ChangeColorTarget(object sender, EventArgs e)
+        {
+            // CheckedChanged also fires for the button turning off. Only the newly checked one
+            // acts.
+            if (((RadioButton)sender).Checked)
+            {
+                ucGraphicRadioButton ctrlTurnedOn = tlpColors.Controls.OfType<ucGraphicRadioButton>().First(x => x.Button == sender);
+                // The binding is taken off the other label before being added here. A failed
+                // removal is ignored.
+                try { tlpColors.Controls.OfType<ucGraphicRadioButton>().First(x => x.Button != sender).Label.DataBindings.Remove(ColorBinder); }
+                catch (Exception) { }
+                // The slider takes this label's color before the binding is added, so the label
+                // keeps its own color rather than the previous target's.
+                csSlider.Color = ctrlTurnedOn.Label.ForeColor;
+                ctrlTurnedOn.Label.DataBindings.Add(ColorBinder);
+            }
+        }
+
+        public Color PrimaryColor
+        {
+            get
+            {
+                return _PC;
+            }
+            set
+            {
+                _PC = value;
+                OnPropertyChanged("PrimaryColor");
+            }
+        }
+
+        public Color SecondaryColor
+        {
+            get
+            {
+                return _SC;
+            }
+            set
+            {
+                _SC = value;
+                OnPropertyChanged("SecondaryColor");
+            }
+        }
+
+        public event PropertyChangedEventHandler PropertyChanged;
+
+        protected void OnPropertyChanged(string PropertyName)
+        {
+            if (PropertyChanged != null)
+                PropertyChanged(this, new PropertyChangedEventArgs(PropertyName));
+        }
+    }
+}
