@@ -29,10 +29,8 @@ namespace Tools.Abstract
         private DataRow SourceRow { get
             {
                 if(IsDisposed) throw new ObjectDisposedException("DataRowHelper", "Illegal attempt to access DataRowHelper object while ID == 0");
-                // The ID column is read as uint, and uint.Equals(object) matches only a boxed
-                // uint, so rows are found only when IDType is uint. First throws if no row
-                // matches.
-                return SourceTable.AsEnumerable().First(Row => Row.Field<uint>(IDFieldName).Equals(ID));
+                // The ID column is read as IDType. First throws if no row matches.
+                return SourceTable.AsEnumerable().First(Row => Row.Field<IDType>(IDFieldName).Equals(ID));
             } }
 
         /// <summary>

@@ -1,0 +1,10 @@
+#!/usr/bin/env bash
+# Builds every part and runs every test under Mono and Xvfb: bash test.sh
+set -u
+cd "$(dirname "$0")"
+. ./services.sh
+install_packages
+start_xvfb
+trap stop_services EXIT
+dotnet build Games.sln -c Release || exit 1
+mono ~/.nuget/packages/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe tests/bin/Release/net48/Tests.dll -parallel none
