@@ -56,20 +56,23 @@ namespace GraphicsLib
         }
 
         /// <summary>
-        /// Sizes step up from 1 point and stop at the first size whose text reaches Width - 20 or
-        /// Height; that size is applied. For example, a 120x40 label stops once the text is 100
-        /// wide or 40 tall. A label too small for 1-point text keeps 1 point.
+        /// Sizes step up from 1 point and stop before the first size whose text reaches Width - 20
+        /// or Height; the largest size that fits is applied. For example, a 120x40 label takes the
+        /// largest size whose text is under 100 wide and 40 tall. A label too small for 1-point
+        /// text keeps 1 point. The font is assigned only when its size changes, since assigning it
+        /// repaints the label.
         /// </summary>
         private void SetFontSize()
         {
             int size = 1;
-            Size stringSize = GetStringSize(size);
+            Size stringSize = GetStringSize(size + 1);
             while (stringSize.Width < Size.Width - 20 && stringSize.Height < Size.Height)
             {
                 size++;
-                stringSize = GetStringSize(size);
+                stringSize = GetStringSize(size + 1);
             }
-            Font = new Font(Font.FontFamily, size, Font.Style);
+            if (Font.Size != size)
+                Font = new Font(Font.FontFamily, size, Font.Style);
         }
     }
 }

@@ -135,11 +135,13 @@ namespace GraphicsLib
 
         void Check(object sender)
         {
-            // Clicks on the caption or the control flip the box. A change that comes from the box
-            // itself has already flipped it, so flipping again would undo it.
+            // Clicks on the caption or the control flip the box, which comes back here through its
+            // CheckedChanged and raises the events once. A change that comes from the box itself
+            // has already flipped it, so flipping again would undo it.
             if (sender != chkCheckBox)
             {
                 chkCheckBox.Checked = !chkCheckBox.Checked;
+                return;
             }
             // Uses Checked rather than the inner box, so a disabled control shows the black glow.
             lblTitle.GlowColor = (Checked) ? Color.Green : Color.Black;

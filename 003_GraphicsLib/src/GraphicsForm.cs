@@ -100,9 +100,8 @@ namespace GraphicsLib
         [Browsable(false), DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
         public Settings Settings
         {
-            // Tag.ToString() throws when Tag is null, so a Tag holding the background file name
-            // must be set before reading Settings.
-            get { return new Settings(DrawStyle, PrimaryColor, SecondaryColor, Angle, this.BackgroundImage, Tag.ToString()); }
+            // The Tag goes in as the background file name, and a null Tag becomes an empty string.
+            get { return new Settings(DrawStyle, PrimaryColor, SecondaryColor, Angle, this.BackgroundImage, System.Convert.ToString(Tag)); }
             set
             {
                 DrawStyle = value.DrawStyle;

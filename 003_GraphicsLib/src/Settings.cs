@@ -48,7 +48,7 @@ namespace GraphicsLib
         /// Colours are stored as R, G and B only, so alpha is lost and a restored colour is always
         /// opaque.
         /// </summary>
-        [ProtoMember(2)]
+        [ProtoMember(2, OverwriteList = true)]
         int[] ProtoPrimaryColor
         {
             get { return GLTools.ParseColorToInts(PrimaryColor); }
@@ -57,7 +57,7 @@ namespace GraphicsLib
 
         public Color SecondaryColor { get; set; }
 
-        [ProtoMember(3)]
+        [ProtoMember(3, OverwriteList = true)]
         int[] ProtoSecondaryColor
         {
             get { return GLTools.ParseColorToInts(SecondaryColor); }
