@@ -62,7 +62,7 @@ namespace ALVEZO.Classes
         private string GameStatus { get { return GameRow["status"].ToString(); } }
         private int BuzzID { get; set; }
         public int Reserved { get; private set; }
-        private string ConnectionString = "SERVER=db.quizhost.example; DATABASE=quizhost_db; UID=DB_USER; PASSWORD=DB_PASSWORD;";
+        private string ConnectionString = Settings.Default.ConnectionString;
         private System.Timers.Timer tmrKeepAlive = new System.Timers.Timer();
         private Timer tmrDemoFlashTimer = new Timer();
         public Question CurrentQuestion = null;
@@ -106,6 +106,7 @@ namespace ALVEZO.Classes
                 Tools.Debug("BRAIN", 92);
 
                 Questions.Clear();
+                CurrentQuestion = null;
                 FoundPendingGame = ActivatedPlayers = GotStartTime = GotEndTime = GotWinners = IsDisposed = false;
                 GameRow = null;
                 bool Retry = false;
@@ -249,7 +250,7 @@ namespace ALVEZO.Classes
                 {
                     string param_val_2 = "SELECT start_timer FROM game_timers WHERE game_id = @param_val_1";
                     TimeSpan TimeToStart = TimeSpan.FromMinutes((uint)GetDataTable(param_val_2, GameID).Rows[0]["start_timer"]).Subtract(CreatedElapsed);
-                    if (TimeToStart.TotalMinutes > 0) Players.Instance.Invoke(new Action(() => Players.Instance.SetupTimer(TimeToStart.Minutes, TimeToStart.Seconds, "pending")));
+                    if (TimeToStart.TotalMinutes > 0) Players.Instance.Invoke(new Action(() => Players.Instance.SetupTimer((int)TimeToStart.TotalMinutes, TimeToStart.Seconds, "pending")));
                     GotStartTime = true;
                 }
 
@@ -285,7 +286,7 @@ namespace ALVEZO.Classes
                         Tools.Debug("BRAIN", 281);
 
                         TimeSpan TimeToFinish = TimeSpan.FromMinutes((uint)GetDataTable(param_val_5, GameID).Rows[0]["time_limit"]).Subtract(StartedElapsed);
-                        if (TimeToFinish.TotalMinutes > 0) Players.Instance.Invoke(new Action(() => Players.Instance.SetupTimer(TimeToFinish.Minutes, TimeToFinish.Seconds, "inProgress")));
+                        if (TimeToFinish.TotalMinutes > 0) Players.Instance.Invoke(new Action(() => Players.Instance.SetupTimer((int)TimeToFinish.TotalMinutes, TimeToFinish.Seconds, "inProgress")));
                         else Players.Instance.Invoke(new Action(() => Players.Instance.SetupTimer(0, 0, "inProgress")));
                         GotEndTime = true;
                     }
@@ -389,7 +390,7 @@ namespace ALVEZO.Classes
             {
                 if (CurrentQuestion.ID != (int)(uint)dtQuestion.Rows[0]["session_question_id"])
                 {
-                    if ((CurrentQuestion.IsAnswered) && (CurrentQuestion.Type != "Q1A"))
+                    if ((!CurrentQuestion.IsAnswered) && (CurrentQuestion.Type != "Q1A"))
                         CheckAllResponses(true);
 
                     if (Questions.Count(x => (int)x.ID == (int)(uint)dtQuestion.Rows[0]["session_question_id"]) > 0)
@@ -712,11 +713,8 @@ namespace ALVEZO.Classes
                                 totalAnswers += AnswerData[key];
                             });
                             float avg = 0;
-                            try
-                            {
-                                avg = answerValues / totalAnswers;
-                            }
-                            catch (DivideByZeroException) { avg = 0; }
+                            if (totalAnswers > 0)
+                                avg = (float)answerValues / totalAnswers;
                             Players.Instance.Invoke(new Action(() => Players.Instance.Survey(avg, totalAnswers)));
                         }
                         else
@@ -953,7 +951,7 @@ namespace ALVEZO.Classes
         private string GetIPAddress()
         {
             HTTPGet HTTP = new HTTPGet();
-            HTTP.Request("http://checkip.dyndns.org");
+            HTTP.Request(Settings.Default.CheckIPUrl);
 
             string[] a = HTTP.ResponseBody.Split(':');
             if (a[0] == "No Server Response")
@@ -972,10 +970,10 @@ namespace ALVEZO.Classes
             using (WebClient request = new WebClient())
             {
                 Players.Instance.Invoke(new Action(() => Players.Instance.InfoSplash.Text = "Downloading " + file.Split('/')[1]));
-                request.Credentials = new NetworkCredential("FTP_USER", "FTP_PASSWORD");
+                request.Credentials = new NetworkCredential(Settings.Default.FTPUser, Settings.Default.FTPPassword);
                 try
                 {
-                    byte[] fileData = request.DownloadData("ftp://files.quizhost.example/QandAtime/" + file);
+                    byte[] fileData = request.DownloadData(Settings.Default.FTPUrl + file);
                     string imageFilePath = Path.Combine(Tools.TriviaImagePath.FullName, file.Split('/')[1].ToFileSafeString());
                     File.WriteAllBytes(imageFilePath, fileData);
                 }

@@ -6,7 +6,7 @@ using System.Linq;
 using System.Windows.Forms;
 using GraphicsLib;
 using ALVEZO.Classes;
-using ALVEZO.Properties;
+using Settings = ALVEZO.Properties.Settings;
 
 namespace ALVEZO.Controls
 {
@@ -27,7 +27,7 @@ namespace ALVEZO.Controls
         {
             InitializeComponent();
 
-            tlpMain.BackgroundImage = Tools.GetImageFile("bottomimage.*");
+            tlpMain.BackgroundImage = Classes.Tools.GetImageFile("bottomimage.*");
 
             Fonts = new List<string> {
                 "A Charming Font Outline",
@@ -106,14 +106,14 @@ namespace ALVEZO.Controls
             if (Players.Count > 0)
             {
                 // lblWinner keeps its designer text here. Only its size is fitted to the cell.
-                Tools.SetFontSize(lblWinner);
+                Classes.Tools.SetFontSize(lblWinner);
                 
                 lblWinnerName.Text = $"{Players[0].PlayerName}: {Players[0].PlayerScore}";
-                Tools.SetFontSize(lblWinnerName);
+                Classes.Tools.SetFontSize(lblWinnerName);
 
                 // Gives the "2nd" and "3rd" captions one shared font, so neither looks bigger than
                 // the other.
-                Tools.UniformFont(new List<gLabel.gLabel>() { lblSecond, lblThird });
+                Classes.Tools.UniformFont(new List<gLabel.gLabel>() { lblSecond, lblThird });
                 // With only one or two players, indexing past the end throws. The missing place's
                 // caption and name are blanked but stay in the layout.
                 try
@@ -136,7 +136,7 @@ namespace ALVEZO.Controls
                 }
                 // Runs after the name texts are final, because the shared size depends on the
                 // longest text.
-                Tools.UniformFont(new List<gLabel.gLabel>() { lblSecondName, lblThirdName });
+                Classes.Tools.UniformFont(new List<gLabel.gLabel>() { lblSecondName, lblThirdName });
             }
             else
             {
@@ -151,7 +151,7 @@ namespace ALVEZO.Controls
                 lblWinnerName.Visible = lblSecond.Visible = lblSecondName.Visible = lblThird.Visible = lblThirdName.Visible = false;
 
                 tlpMain.SetRowSpan(lblWinner, 3);
-                Tools.SetFontSize(lblWinner);
+                Classes.Tools.SetFontSize(lblWinner);
             }
             // Both branches raise this screen and play the winner sound.
             BringToFront();
@@ -179,7 +179,7 @@ namespace ALVEZO.Controls
             });
             // Once all labels share the new font, their sizes are made uniform across the whole
             // table.
-            Tools.UniformFont(tlpMain.Controls.OfType<gLabel.gLabel>().ToList());
+            Classes.Tools.UniformFont(tlpMain.Controls.OfType<gLabel.gLabel>().ToList());
         }
 
         #region Designer

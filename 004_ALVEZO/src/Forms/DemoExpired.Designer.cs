@@ -46,7 +46,7 @@ namespace ALVEZO.Forms
 		
 		public static DemoExpired GetInstance()
 		{
-			if (frm == null)
+			if (frm == null || frm.IsDisposed)
 				frm = new DemoExpired();
 			return frm;
 		}

@@ -215,6 +215,7 @@ namespace ALVEZO.Forms
             this.btnSurveyHelp.Size = new System.Drawing.Size(256, 83);
             this.btnSurveyHelp.TabIndex = 0;
             this.btnSurveyHelp.Text = "What Are Surveys?";
+            this.btnSurveyHelp.Click += new System.EventHandler(this.btnSurveyHelp_Click);
             // 
             // btnAvgvsMajority
             // 
@@ -227,6 +228,7 @@ namespace ALVEZO.Forms
             this.btnAvgvsMajority.Size = new System.Drawing.Size(256, 83);
             this.btnAvgvsMajority.TabIndex = 1;
             this.btnAvgvsMajority.Text = "What are Average and Majority?";
+            this.btnAvgvsMajority.Click += new System.EventHandler(this.btnAvgvsMajority_Click);
             // 
             // tlpSurveyTypes
             // 
@@ -391,7 +393,7 @@ namespace ALVEZO.Forms
             // 
             this.pnlReleaseDate.Controls.Add(this.lblReleaseDate);
             this.pnlReleaseDate.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.pnlReleaseDate.DrawStyle = GraphicsLib.DrawStyle.Diagonal;
+            this.pnlReleaseDate.DrawStyle = GraphicsLib.DrawStyle.Gradient;
             this.pnlReleaseDate.Location = new System.Drawing.Point(0, 0);
             this.pnlReleaseDate.Margin = new System.Windows.Forms.Padding(0);
             this.pnlReleaseDate.Name = "pnlReleaseDate";

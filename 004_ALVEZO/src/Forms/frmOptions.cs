@@ -127,6 +127,16 @@ namespace ALVEZO.Forms
             this.Close();
         }
 
+        private void btnSurveyHelp_Click(object sender, EventArgs e)
+        {
+            frmHelpSurveys.Instance.Show(this);
+        }
+
+        private void btnAvgvsMajority_Click(object sender, EventArgs e)
+        {
+            frmAvgMajorityHelp.Instance.Show(this);
+        }
+
         private void PreviewChanges(object sender, EventArgs e)
         {
             Preview.GetNewSettings(GradientControl.DrawStyle, GradientControl.GradientAngle, GradientControl.PrimaryColor, GradientControl.SecondaryColor, FontSettings.ShowBorder, FontSettings.BorderColor, FontSettings.BorderSize, FontSettings.TextFont, FontSettings.TextForeColor, QuestionPresentation.BorderThickness, QuestionPresentation.BorderOpacity, QuestionPresentation.BorderContrast);

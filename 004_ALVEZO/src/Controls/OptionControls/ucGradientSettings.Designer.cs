@@ -91,7 +91,7 @@ namespace ALVEZO.Controls.OptionControls
             // BGType
             // 
             this.BGType.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.BGType.DrawStyle = GraphicsLib.DrawStyle.Image;
+            this.BGType.DrawStyle = GraphicsLib.DrawStyle.Picture;
             this.BGType.Location = new System.Drawing.Point(0, 0);
             this.BGType.Margin = new System.Windows.Forms.Padding(0);
             this.BGType.Name = "BGType";
@@ -101,7 +101,7 @@ namespace ALVEZO.Controls.OptionControls
             // BGColors
             // 
             this.BGColors.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.BGColors.DrawStyle = GraphicsLib.DrawStyle.Image;
+            this.BGColors.DrawStyle = GraphicsLib.DrawStyle.Picture;
             this.BGColors.Enabled = false;
             this.BGColors.Location = new System.Drawing.Point(127, 0);
             this.BGColors.Margin = new System.Windows.Forms.Padding(0);

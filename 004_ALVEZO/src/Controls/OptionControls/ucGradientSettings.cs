@@ -36,7 +36,7 @@ namespace ALVEZO.Controls.OptionControls
         public ucGradientSettings()
         {
             this.InitializeComponent();
-            this.pnlResult.BackgroundImage = Tools.GetImageFile("topimage.*");
+            this.pnlResult.BackgroundImage = Classes.Tools.GetImageFile("topimage.*");
             //Bidirectional data binding gets complicated.  
             //Since these user controls all have somewhat tied in functionality, both binding methods are used.
             //First, we force user controls to refresh by binding drawing of the result control to state changes in inputs.

@@ -40,9 +40,11 @@ namespace ALVEZO.Controls.Pieces
             ColorBinder = new Binding("ForeColor", csSlider, "Color");
             rbnPrimaryColor.Button.CheckedChanged += new EventHandler(ChangeColorTarget);
             rbnSecondaryColor.Button.CheckedChanged += new EventHandler(ChangeColorTarget);
-            DrawStyle = Properties.Settings.Default.BackgroundType;
+            // The saved colours are loaded before DrawStyle, which points the slider at the
+            // primary label and so takes that label's colour.
             rbnPrimaryColor.Label.ForeColor = Properties.Settings.Default.BGPrimaryColor;
             rbnSecondaryColor.Label.ForeColor = Properties.Settings.Default.BGSecondaryColor;
+            DrawStyle = Properties.Settings.Default.BackgroundType;
             // One-way bindings copy each label's color into PrimaryColor and SecondaryColor, which
             // raise PropertyChanged. Never stops these properties from writing back to the labels.
             this.DataBindings.Add(new Binding("PrimaryColor", rbnPrimaryColor.Label, "ForeColor", true, DataSourceUpdateMode.Never));
@@ -59,14 +61,14 @@ namespace ALVEZO.Controls.Pieces
             {
                 _Style = value;
                 bool TurnOn;
-                // Content disables the panel. Colors uses only the first color. Gradient enables
+                // Picture disables the panel. Solid uses only the first color. Gradient enables
                 // both. Both leave First as the slider target.
                 switch (value)
                 {
-                    case DrawStyle.Content:
+                    case DrawStyle.Picture:
                         this.Enabled = false;
                         break;
-                    case DrawStyle.Colors:
+                    case DrawStyle.Solid:
                         rbnPrimaryColor.Button.Checked = TurnOn = true;
                         this.Enabled = TurnOn;
                         rbnSecondaryColor.Enabled = false;
@@ -109,6 +111,7 @@ namespace ALVEZO.Controls.Pieces
             {
                 _PC = value;
                 OnPropertyChanged("PrimaryColor");
+                PrimaryColorChanged?.Invoke(this, EventArgs.Empty);
             }
         }
 
@@ -122,10 +125,14 @@ namespace ALVEZO.Controls.Pieces
             {
                 _SC = value;
                 OnPropertyChanged("SecondaryColor");
+                SecondaryColorChanged?.Invoke(this, EventArgs.Empty);
             }
         }
 
         public event PropertyChangedEventHandler PropertyChanged;
+        // Windows Forms bindings under Mono follow these rather than PropertyChanged.
+        public event EventHandler PrimaryColorChanged;
+        public event EventHandler SecondaryColorChanged;
 
         protected void OnPropertyChanged(string PropertyName)
         {

@@ -64,14 +64,15 @@ namespace ALVEZO.Controls.Pieces
                 AlreadyChecked = tlpBackgroundStyle.Controls.OfType<ucGraphicRadioButton>().DefaultIfEmpty(rbnImage).FirstOrDefault(x => x.Button.Checked);
                 // Checking a button re-enters this setter through ToggleStyle. The guard stops the
                 // nested call from checking again.
-                if (value == DrawStyle.Content && AlreadyChecked != rbnImage)
+                if (value == DrawStyle.Picture && AlreadyChecked != rbnImage)
                     rbnImage.Button.Checked = true;
-                else if (value == DrawStyle.Colors && AlreadyChecked != rbnSolid)
+                else if (value == DrawStyle.Solid && AlreadyChecked != rbnSolid)
                     rbnSolid.Button.Checked = true;
                 else if (value == DrawStyle.Gradient && AlreadyChecked != rbnGradient)
                     rbnGradient.Button.Checked = true;
 
                 OnPropertyChanged("DrawStyle");
+                DrawStyleChanged?.Invoke(this, EventArgs.Empty);
             }
         }
 
@@ -85,6 +86,7 @@ namespace ALVEZO.Controls.Pieces
             {
                 _GradientAngle = value;
                 OnPropertyChanged("GradientAngle");
+                GradientAngleChanged?.Invoke(this, EventArgs.Empty);
             }
         }
 
@@ -95,6 +97,9 @@ namespace ALVEZO.Controls.Pieces
         }
 
         public event PropertyChangedEventHandler PropertyChanged;
+        // Windows Forms bindings under Mono follow these rather than PropertyChanged.
+        public event EventHandler DrawStyleChanged;
+        public event EventHandler GradientAngleChanged;
 
         protected void OnPropertyChanged(string PropertyName)
         {

@@ -76,8 +76,8 @@ namespace ALVEZO.Controls.Pieces
                 });
 
                 // Get our settings into the control
-                tkbThickness.Value = (int)(Settings.Default.FlashBorderSize * 10);
-                tkbOpacity.Value = (int)(Settings.Default.FlashBorderOpacity * 100);
+                tkbThickness.Value = (int)System.Math.Round(Settings.Default.FlashBorderSize * 10);
+                tkbOpacity.Value = (int)System.Math.Round(Settings.Default.FlashBorderOpacity * 100);
                 tkbContrast.Value = Settings.Default.FlashBorderContrast;
 
                 // Convert our settings string into a list of selections
@@ -127,7 +127,7 @@ namespace ALVEZO.Controls.Pieces
         private void cbxPresentation_ItemChecked(object sender, ItemCheckEventArgs e)
         {
             if (e.NewValue == CheckState.Checked)
-                (this.TopLevelControl as frmOptions).Preview.ShowPresentation(e.Index + 1);
+                (this.TopLevelControl as frmOptions).Preview.ShowPresentation(int.Parse((cbxPresentation.Items[e.Index] as CCBoxItem).Value));
         }
 
         private void cbxFonts_ItemChecked(object sender, ItemCheckEventArgs e)

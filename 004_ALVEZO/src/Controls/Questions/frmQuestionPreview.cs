@@ -2,9 +2,6 @@ using System;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using ALVEZO.Enumerators;
-using TriviaEngine.Aesthetic.Model;
-using TriviaEngine.Content.Model;
 
 namespace ALVEZO.Controls.Questions
 {
@@ -56,7 +53,7 @@ namespace ALVEZO.Controls.Questions
             base.OnShown(e);
         }
 
-        public void GetNewSettings(object[] properties)
+        public void GetNewSettings(params object[] properties)
         { Questions.GetNewSettings(properties); }
 
         protected override void Dispose(bool disposing)

@@ -50,7 +50,7 @@ namespace ALVEZO.Controls.Questions
         /// Field initializers run before the constructor body, so this is already loaded when the
         /// constructor assigns it.
         /// </summary>
-        System.Drawing.Image BGImage = Tools.GetImageFile("bottomimage.*");
+        System.Drawing.Image BGImage = Classes.Tools.GetImageFile("bottomimage.*");
 
         public void ShowAnswers(List<string> Answers)
         {
@@ -69,7 +69,7 @@ namespace ALVEZO.Controls.Questions
                 x++;
             });
             lblAnswers.GetRange(0, x).ForEach(label => label.Show());
-            Tools.UniformFont(lblAnswers);
+            Classes.Tools.UniformFont(lblAnswers);
             tlpAnswers.BringToFront();
         }
 
@@ -117,7 +117,7 @@ namespace ALVEZO.Controls.Questions
                 label.ForeColor =           (Color)properties[8];
             });
 
-            Tools.UniformFont(tlpAnswers.Controls.OfType<gLabel.gLabel>().ToList());
+            Classes.Tools.UniformFont(tlpAnswers.Controls.OfType<gLabel.gLabel>().ToList());
 
             Popup.SuspendLayout();
             Popup.GetNewSettings(properties);

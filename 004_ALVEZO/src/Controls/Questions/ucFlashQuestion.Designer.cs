@@ -58,7 +58,7 @@ namespace ALVEZO.Controls.Questions
             this.pnlBackground.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
             this.pnlBackground.Controls.Add(this.lblQuestionXOfY);
             this.pnlBackground.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.pnlBackground.DrawStyle = GraphicsLib.DrawStyle.Image;
+            this.pnlBackground.DrawStyle = GraphicsLib.DrawStyle.Picture;
             this.pnlBackground.Location = new System.Drawing.Point(0, 0);
             this.pnlBackground.Margin = new System.Windows.Forms.Padding(0);
             this.pnlBackground.Name = "pnlBackground";

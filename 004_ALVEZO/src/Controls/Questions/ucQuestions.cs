@@ -22,7 +22,7 @@ namespace ALVEZO.Controls.Questions
         {
             InitializeComponent();
 
-            this.BackgroundImage = Tools.GetImageFile("backimage.*");
+            this.BackgroundImage = Classes.Tools.GetImageFile("backimage.*");
             // Raises whichever child view matches the saved setting. Until Brain is initialized,
             // nothing is shown in it.
             AnimatedQuestion = Settings.Default.AnimateQuestions;
