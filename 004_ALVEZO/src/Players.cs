@@ -40,6 +40,7 @@ namespace ALVEZO
 
         private CountDown.CountDown Timer;
         private Form _InfoSplash;
+        private bool ShowSplash = true;
         private int _TotalQuestions;
         private int AnsweringPlayer;
 
@@ -51,8 +52,8 @@ namespace ALVEZO
         }
 
         /// <summary>
-        /// A small window whose title shows what the program is doing. Closing it disposes it, and
-        /// the next use opens a new one.
+        /// A small window whose title shows what the program is doing. Closing it disposes it: the
+        /// next use makes a new one, which is shown again once Reset readies the next game.
         /// </summary>
         public Form InfoSplash
         {
@@ -69,7 +70,8 @@ namespace ALVEZO
                         Size = new Size(480, 40),
                         TopMost = true,
                     };
-                    _InfoSplash.Show(this);
+                    _InfoSplash.FormClosed += (sender, e) => ShowSplash = false;
+                    if (ShowSplash) _InfoSplash.Show(this);
                 }
                 return _InfoSplash;
             }
@@ -228,6 +230,7 @@ namespace ALVEZO
             AllPlayers.Clear();
             ActivePlayers.Clear();
             BuzzedIn = false;
+            ShowSplash = true;
             Board.Controls.Remove(Winners);
             Winners.Dispose();
             Winners = new ucWinners { Dock = DockStyle.Fill, Margin = new Padding(0) };

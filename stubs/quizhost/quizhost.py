@@ -174,6 +174,8 @@ def main(args):
         elif command == "wager":
             wager(cur, args[1], args[2])
         elif command == "end":
+            cur.execute("UPDATE session_questions SET current = 0, passed = 1 WHERE session_id = %s AND current = 1",
+                        (session(cur),))
             status(cur, "end")
         elif command == "finalize":
             status(cur, "finalized")
