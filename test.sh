@@ -3,8 +3,10 @@
 set -u
 cd "$(dirname "$0")"
 . ./services.sh
-install_packages
-start_xvfb
+install_packages || exit 1
 trap stop_services EXIT
 dotnet build Games.sln -c Release || exit 1
-mono ~/.nuget/packages/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe tests/bin/Release/net48/Tests.dll -parallel none
+start_xvfb
+start_mariadb
+start_servers
+mono ~/.nuget/packages/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe tests/bin/Release/net48/Tests.dll -parallel none -noappdomain

@@ -11,13 +11,15 @@ namespace Tests
             var countDown = new CountDown.CountDown("0:03");
             int ends = 0;
             countDown.CountdownEnd += (s, e) => ends++;
+            var clock = System.Diagnostics.Stopwatch.StartNew();
             countDown.Toggle();
             Assert.True(countDown.Running);
+            Wait.Until(() => countDown.ToString() == "0:02", "the first tick", 10);
+            Assert.True(clock.ElapsedMilliseconds >= 900);
+            Wait.Until(() => !countDown.Running, "the countdown stops", 15);
+            Assert.True(clock.ElapsedMilliseconds >= 2900);
             Thread.Sleep(1500);
-            Assert.Equal("0:02", countDown.ToString());
-            Thread.Sleep(3000);
             Assert.Equal("0:00", countDown.ToString());
-            Assert.False(countDown.Running);
             Assert.Equal(1, ends);
         }
 
@@ -29,11 +31,11 @@ namespace Tests
         {
             var countDown = new CountDown.CountDown(0, 10);
             countDown.Toggle();
-            Thread.Sleep(1300);
+            Wait.Until(() => countDown.ToString() == "0:09", "the first tick", 10);
             countDown.Toggle();
             string paused = countDown.ToString();
             Thread.Sleep(1500);
-            Assert.Equal("0:09", paused);
+            Assert.False(countDown.Running);
             Assert.Equal(paused, countDown.ToString());
         }
 

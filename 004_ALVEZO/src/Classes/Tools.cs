@@ -20,6 +20,8 @@ namespace ALVEZO.Classes
 
     public static class Tools
     {
+        private static readonly string ProgramFolder = Path.GetDirectoryName(typeof(Tools).Assembly.Location);
+
         /// <summary>
         /// Writes a trace line naming the caller and the place in it.
         /// </summary>
@@ -33,7 +35,7 @@ namespace ALVEZO.Classes
         /// </summary>
         public static DirectoryInfo TriviaImagePath
         {
-            get { return Directory.CreateDirectory(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "TriviaImages")); }
+            get { return Directory.CreateDirectory(Path.Combine(ProgramFolder, "TriviaImages")); }
         }
 
         /// <summary>
@@ -50,7 +52,7 @@ namespace ALVEZO.Classes
         /// </summary>
         public static Image GetImageFile(string Pattern)
         {
-            DirectoryInfo skin = new DirectoryInfo(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Skin"));
+            DirectoryInfo skin = new DirectoryInfo(Path.Combine(ProgramFolder, "Skin"));
             FileInfo file = skin.Exists ? skin.GetFiles(Pattern).FirstOrDefault() : null;
             return file == null ? null : Image.FromFile(file.FullName);
         }

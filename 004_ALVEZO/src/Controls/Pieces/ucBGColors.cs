@@ -96,7 +96,11 @@ namespace ALVEZO.Controls.Pieces
                 catch (Exception) { }
                 // The slider takes this label's color before the binding is added, so the label
                 // keeps its own color rather than the previous target's.
+                // Under Mono a removed binding goes on updating its label and cannot be added to
+                // another, so it is stilled and a fresh one is made.
+                ColorBinder.ControlUpdateMode = ControlUpdateMode.Never;
                 csSlider.Color = ctrlTurnedOn.Label.ForeColor;
+                ColorBinder = new Binding("ForeColor", csSlider, "Color");
                 ctrlTurnedOn.Label.DataBindings.Add(ColorBinder);
             }
         }
