@@ -339,8 +339,9 @@ namespace TriviaEngine.Abstract
             {
                 ex.LogException();
 
-                // On any read failure the document falls back to Default.
-                _source = this.Default;
+                // On any read failure the document falls back to a copy of Default, so later edits
+                // leave the type's Default unchanged.
+                _source = new XDocument( this.Default );
             }
 
             // ReadSource lets derived types pull values from the document after every load,
@@ -408,7 +409,8 @@ namespace TriviaEngine.Abstract
         #region Get and Set
 
         /// <summary>
-        /// Names not in PropertyNames throw InvalidOperationException on both get and set.
+        /// Names not in PropertyNames throw InvalidOperationException on both get and set. A name
+        /// that is an attribute of Default's root reaches the root attribute, any other an element.
         /// </summary>
         public virtual string this[ string key ]
         {
@@ -416,6 +418,8 @@ namespace TriviaEngine.Abstract
             {
                 if( PropertyNames.Contains( key ) )
                 {
+                    if( Default.Root.Attribute( key ) != null )
+                        return getFromRootAttribute<string>( key );
                     return getFromElement<string>( key );
                 }
 
@@ -425,7 +429,10 @@ namespace TriviaEngine.Abstract
             {
                 if( PropertyNames.Contains( key ) )
                 {
-                    setToElement( key, value );
+                    if( Default.Root.Attribute( key ) != null )
+                        setToRootAttribute( key, value );
+                    else
+                        setToElement( key, value );
                     return;
                 }
 

@@ -148,7 +148,10 @@ namespace TriviaEngine.Coms
                         Adapter = _adapters[_adapters.Count - Tables.Length + Tables.ToList().IndexOf(Table)];
                         Adapter.SelectCommand.Connection = MSQCon;
                         // Filling by name adds a table of that name to the DataSet if it is not
-                        // already present.
+                        // already present; one already there is cleared so a reload does not
+                        // append the same rows a second time.
+                        if (_ds.Tables.Contains(Table))
+                            _ds.Tables[Table].Clear();
                         Tasks.Add(Adapter.FillAsync(_ds, Table));
 
                     }

@@ -119,24 +119,24 @@ namespace TriviaEngine.Converters
             double dblValue = (double)System.Convert.ChangeType(value, typeof(double));
             double result;
 
-            // For operator-first parameters each case applies the inverse of the forward operator,
-            // so "*2" turns 10 back into 5.
+            // Each case solves the forward expression for the value, so "*2" turns 10 back into 5,
+            // and "1-" turns 0.75 back into 0.25.
             switch (op)
             {
                 case '*':
-                    result = isLeftOperated ? dblValue / parsedParameter : parsedParameter / dblValue;
+                    result = dblValue / parsedParameter;
                     break;
 
                 case '/':
-                    result = isLeftOperated ? dblValue * parsedParameter : parsedParameter * dblValue;
+                    result = isLeftOperated ? dblValue * parsedParameter : parsedParameter / dblValue;
                     break;
 
                 case '+':
-                    result = isLeftOperated ? dblValue - parsedParameter : parsedParameter - dblValue;
+                    result = dblValue - parsedParameter;
                     break;
 
                 case '-':
-                    result = isLeftOperated ? dblValue + parsedParameter : parsedParameter + dblValue;
+                    result = isLeftOperated ? dblValue + parsedParameter : parsedParameter - dblValue;
                     break;
 
                 // '%' has no inverse, so it lands here and the binding gets UnsetValue.

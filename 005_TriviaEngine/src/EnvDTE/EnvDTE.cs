@@ -52,6 +52,13 @@ namespace EnvDTE
     }
 
     [ComImport]
+    [TypeIdentifier]
+    [Guid("26F6CC4B-7A48-4E4D-8AF5-9E960232E05F")]
+    public interface Solution
+    {
+    }
+
+    [ComImport]
     [Guid("338FB9A0-BAE5-11D2-8AD1-00C04F79E479")]
     [TypeIdentifier]
     public interface Debugger

@@ -262,7 +262,7 @@ namespace TriviaEngine.Models
                     OnPropertiesChanged("LinearGradient", "Stops");
                 }
                 _stop = value;
-                OnPropertyChanged();
+                OnPropertyChanged("Stop");
             }
         }
 

@@ -156,11 +156,11 @@ namespace TriviaEngine.Models
         {
             // An int that matches no GameMode member still casts and comes back as that bare
             // number.
-            return (GameMode)Read<int>(source);
+            return (GameMode)source.Read<int>();
         }
         static void _write(XObject target, GameMode value)
         {
-            Write(target, (int)value);
+            target.Write((int)value);
         }
 
         /// <summary>

@@ -302,18 +302,27 @@ Are you absolutely certain you want to do this?
 
     protected DataRow RemoteAppStatusSource
     {
-      get { return null; }
+      get { return _remoteRow("Software", dr => dr.Field<string>("System_ID") == _localSystemStatus.System_ID.ToString() && dr.Field<string>("Software_ID") == AppGuid.ToString()); }
     }
 
     protected DataRow RemoteSystemStatusSource
     {
-      get { return null; }
+      get { return _remoteRow("Systems", dr => dr.Field<string>("System_ID") == _localSystemStatus.System_ID.ToString()); }
     }
 
     protected DataRow RemoteUserInformationSource
     {
-      get { return null; }
+      get { return _remoteRow("Users", dr => dr.Field<string>("User_ID") == _localSystemStatus.System_ID.ToString()); }
       set { }
+    }
+
+    /// <summary>
+    /// This machine's row of a table read from the registration server; null before the table
+    /// is read.
+    /// </summary>
+    private static DataRow _remoteRow (string table, Func<DataRow, bool> isThisSystems)
+    {
+      return _sqlTool.Tables.Contains(table) ? _sqlTool[table].AsEnumerable().FirstOrDefault(isThisSystems) : null;
     }
 
     public string UserName
@@ -371,7 +380,7 @@ Are you absolutely certain you want to do this?
         if (OfflineStatus == Status.DEREGISTERED)
         {
           RemoteAppStatusSource?.SetField("Software_State", _localAppStatusSource.Status.ToString());
-          DeregistrationFile.Create();
+          DeregistrationFile.Create().Close();
           return Status.DEREGISTERED;
         }
 
@@ -380,7 +389,7 @@ Are you absolutely certain you want to do this?
         {
           case Status.DEREGISTERED:
             _localAppStatusSource.Status = Status.DEREGISTERED;
-            DeregistrationFile.Create();
+            DeregistrationFile.Create().Close();
             return Status.DEREGISTERED;
           case Status.DEMO:
           case Status.EXPIRED:
@@ -401,7 +410,7 @@ Are you absolutely certain you want to do this?
         if (DeregistrationFile.Exists || _localAppStatusSource.Status == Status.DEREGISTERED)
         {
           _localAppStatusSource.Status = Status.DEREGISTERED;
-          DeregistrationFile.Create();
+          DeregistrationFile.Create().Close();
           return Status.DEREGISTERED;
         }
         if (_localAppStatusSource.Status == Status.DEMO)
@@ -668,7 +677,7 @@ completed, at which time you will need to restart this application.", "Request R
       if (MessageBox.Show($"Are you certain you want to deregister {AppTitle}?{Environment.NewLine}You will never be able to run it on this system again!", "Really Deregister?", MessageBoxButton.YesNo, MessageBoxImage.Exclamation) == MessageBoxResult.Yes
         && MessageBox.Show($"Are you ABSOLUTELY CERTAIN?", "Final Warning.", MessageBoxButton.YesNo, MessageBoxImage.Exclamation) == MessageBoxResult.Yes)
       {
-        DeregistrationFile.Create();
+        DeregistrationFile.Create().Close();
         _localAppStatusSource.Status = Status.DEREGISTERED;
         RemoteAppStatusSource?.SetField("Software_State", "DEREGISTERED");
         Dialogues.Message($"{AppTitle} has undergone deregistration on this system, and will now terminate.", "Deregistration Complete.");
@@ -756,10 +765,35 @@ completed, at which time you will need to restart this application.", "Request R
       if (index > 6)
         return Guid.NewGuid();
 
-      if (rows.Count(row => row.Field<string>(SystemData.HardwareKeys[index]) == _localSystemStatus[SystemData.HardwareKeys[index]]) > 0)
-        return _getThisSystemsId(index + 1, rows.Where(row => row.Field<string>(SystemData.HardwareKeys[index]) == _localSystemStatus[SystemData.HardwareKeys[index]]));
+      if (rows.Count(row => row.Field<string>(SystemData.HardwareKeys[index]) == SystemData.GetHardwareId(SystemData.HardwareKeys[index])) > 0)
+        return _getThisSystemsId(index + 1, rows.Where(row => row.Field<string>(SystemData.HardwareKeys[index]) == SystemData.GetHardwareId(SystemData.HardwareKeys[index])));
 
       return _getThisSystemsId(index + 1, rows);
+    }
+
+    /// <summary>
+    /// Finds this machine's row in the Systems table by its hardware, adds it when there is none,
+    /// and keeps its System_ID and hardware IDs in the local system status.
+    /// </summary>
+    private static async Task _ensureSystemsRow ()
+    {
+      DataTable systems = _sqlTool["Systems"];
+      Guid systemId = _getThisSystemsId(0, systems.AsEnumerable());
+
+      if (!systems.AsEnumerable().Any(dr => dr.Field<string>("System_ID") == systemId.ToString()))
+      {
+        DataRow row = systems.NewRow();
+        row["System_ID"] = systemId.ToString();
+        foreach (string key in SystemData.HardwareKeys)
+          row[key] = SystemData.GetHardwareId(key);
+        systems.Rows.Add(row);
+      }
+
+      _localSystemStatus.System_ID = systemId;
+      foreach (string key in SystemData.HardwareKeys.Where(_localSystemStatus.PropertyNames.Contains))
+        _localSystemStatus[key] = SystemData.GetHardwareId(key);
+
+      await _sqlTool.Write(systems);
     }
 
     private static async Task _ensureThisSoftware ()
