@@ -9,4 +9,4 @@ dotnet build Games.sln -c Release || exit 1
 start_xvfb
 start_mariadb
 start_servers
-mono ~/.nuget/packages/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe tests/bin/Release/net48/Tests.exe -parallel none -noappdomain
+mono ~/.nuget/packages/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe tests/bin/Release/net48/Tests.exe -parallel none -appdomains denied

@@ -18,7 +18,7 @@ namespace Tests
     /// Starts the program once, as Program.Main does, against the local MariaDB loaded by the
     /// game server's stand-in (stubs/quizhost), with no open game.
     /// </summary>
-    public class RunningProgram
+    public class RunningProgram : IDisposable
     {
         public static readonly string Root = FindRoot(Path.GetDirectoryName(typeof(RunningProgram).Assembly.Location));
 
@@ -27,15 +27,23 @@ namespace Tests
             Settings.Default.Reset();
             QuizHost("setup");
             QuizHost("finalize");
-            ui = new Thread(() => typeof(Players).Assembly.EntryPoint.Invoke(null, null)) { IsBackground = true };
+            var ui = new Thread(() => typeof(Players).Assembly.EntryPoint.Invoke(null, null)) { IsBackground = true };
             ui.SetApartmentState(ApartmentState.STA);
             ui.Start();
             Wait.Until(() => Program.Context?.MainForm?.IsHandleCreated == true, "the program shows its window");
         }
 
-        readonly Thread ui;
-
         public Players Screen => (Players)Program.Context.MainForm;
+
+        /// <summary>
+        /// Parks the program's window thread, and with it the game loop's next call into it, so
+        /// that the test process ends with neither of them painting or polling.
+        /// </summary>
+        public void Dispose()
+        {
+            Screen.BeginInvoke(new Action(() => Thread.Sleep(Timeout.Infinite)));
+            Thread.Sleep(1000);
+        }
 
         static string FindRoot(string folder) =>
             File.Exists(Path.Combine(folder, "Games.sln")) ? folder : FindRoot(Path.GetDirectoryName(folder.TrimEnd('/')));
