@@ -122,10 +122,7 @@ namespace ALVEZO
         /// </summary>
         public void Pause(bool Resume)
         {
-            if (Resume)
-                ShowMessage(null);
-            else
-                ShowMessage("GAME PAUSED");
+            ShowMessage(Resume ? null : "GAME PAUSED");
         }
 
         public void DailyDouble(bool Resume)
