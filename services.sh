@@ -1,8 +1,11 @@
 #!/usr/bin/env bash
 # Shared by test.sh and start.sh: installs the Debian packages the project needs, and starts and
 # stops the local services: Xvfb, MariaDB and the game server's stand-in servers (stubs/quizhost).
+# Sourced from the project's root.
 STARTED_PIDS=()
 STARTED_MARIADB=""
+# Without a sound card, Mono's sound player spins forever; ALSA's null device takes the sounds.
+[ -e /dev/snd ] || export ALSA_CONFIG_PATH="$PWD/stubs/asound.conf"
 
 install_packages() {
   local pkgs=(mono-runtime mono-devel libmono-system-windows-forms4.0-cil libmono-system-data4.0-cil

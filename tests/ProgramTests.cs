@@ -66,13 +66,32 @@ namespace Tests
             return found.Parent.Controls.GetChildIndex(found) == 0;
         });
 
-        public DataTable Query(string sql)
+        public DataTable Query(string sql, params object[] values)
         {
             var table = new DataTable();
             using (var adapter = new MySqlDataAdapter(sql, Settings.Default.ConnectionString))
+            {
+                for (int i = 0; i < values.Length; i++)
+                    adapter.SelectCommand.Parameters.AddWithValue("@p" + i, values[i]);
                 adapter.Fill(table);
+            }
             return table;
         }
+
+        public bool MessageShown(string start) => OnScreen(() =>
+        {
+            Control message = Screen.Controls.Find("lblMessage", true).First();
+            return start == null ? !message.Visible : message.Visible && message.Text.StartsWith(start);
+        });
+
+        public void Press(Keys key)
+        {
+            MethodInfo keyDown = typeof(Players).GetMethod("OnKeyDown", BindingFlags.Instance | BindingFlags.NonPublic);
+            OnScreen(() => keyDown.Invoke(Screen, new object[] { new KeyEventArgs(key) }));
+        }
+
+        public void CurrentIs(string text) =>
+            Wait.Until(() => OnScreen(() => Brain.Instance.CurrentQuestion?.Text.Contains(text) == true), "the question is current: " + text);
 
         /// <summary>
         /// Opens a game and waits until the display shows its key.
@@ -144,10 +163,11 @@ namespace Tests
         }
 
         [Fact]
-        public void MultipleChoiceQuestionEndsInAChartOfTheAnswers()
+        public void MultipleChoiceQuestionEndsInAChartOfTheAnswersWithTheLeaderboardHidden()
         {
             program.NewGame();
             program.Start();
+            program.OnScreen(() => program.Screen.Controls.Find("tlpPlayers", true).First().Visible = false);
             RunningProgram.QuizHost("next");
             Wait.Until(() => program.OnScreen(() => Brain.Instance.CurrentQuestion?.Type == "Q2-6A"), "the second question is current");
             RunningProgram.QuizHost("answer", "1", "Jupiter");
@@ -157,6 +177,7 @@ namespace Tests
             Wait.Until(() => program.OnScreen(() => chart.Series.Count == 1 && program.InFront("Chart")), "the chart is shown");
             var counts = program.OnScreen(() => chart.Series[0].Points.Select(p => $"{p.AxisLabel}={p.YValues[0]}").ToArray());
             Assert.Equal(new[] { "Mars=1", "Jupiter=2", "Venus=0", "Earth=0" }, counts);
+            program.OnScreen(() => program.Screen.Controls.Find("tlpPlayers", true).First().Visible = true);
             program.Finish();
         }
 
@@ -173,6 +194,72 @@ namespace Tests
             RunningProgram.QuizHost("answer", "3", "4");
             Wait.Until(() => program.Text("lblSurvey").Contains("Average: 3.67") && program.InFront("lblSurvey"), "the average is shown");
             program.Finish();
+        }
+
+        [Fact]
+        public void TypedAnswerQuestionAfterASurveyMarksWhoAnswersAndTakesNoLetter()
+        {
+            program.NewGame();
+            program.Start();
+            RunningProgram.QuizHost("next");
+            RunningProgram.QuizHost("next");
+            program.CurrentIs("rate tonight's quiz");
+            for (int i = 1; i <= 3; i++)
+                RunningProgram.QuizHost("answer", i.ToString(), "5");
+            Wait.Until(() => program.InFront("lblSurvey"), "the survey result is shown");
+            RunningProgram.QuizHost("next");
+            program.CurrentIs("primary colour");
+            program.Press(Keys.D1);
+            program.Press(Keys.A);
+            uint typed = program.OnScreen(() => Brain.Instance.CurrentQuestion.ID);
+            Assert.Equal(0L, program.Query("SELECT COUNT(*) FROM participant_answers WHERE question_id = @p0", typed).Rows[0][0]);
+            RunningProgram.QuizHost("answer", "2", "Red");
+            Wait.Until(() => program.OnScreen(() => program.Screen.AllPlayers.Select(p => p.HasAnswered).SequenceEqual(new[] { false, true, false })), "only Bob is marked");
+            program.Finish();
+        }
+
+        [Fact]
+        public void FinalQuestionWaitsForEveryWager()
+        {
+            program.NewGame();
+            program.Start();
+            for (int i = 0; i < 4; i++)
+                RunningProgram.QuizHost("next");
+            Wait.Until(() => program.MessageShown("FINAL QUESTION!"), "the wager message is shown");
+            RunningProgram.QuizHost("wager", "1", "10");
+            RunningProgram.QuizHost("wager", "2", "20");
+            Thread.Sleep(2000);
+            Assert.True(program.MessageShown("FINAL QUESTION!"));
+            RunningProgram.QuizHost("wager", "3", "30");
+            Wait.Until(() => program.MessageShown(null) && program.Text("lblQuestion").Contains("Second World War"), "the question follows the wagers");
+            program.Finish();
+        }
+
+        [Fact]
+        public void PauseShowsAndClears()
+        {
+            program.NewGame();
+            program.Start();
+            RunningProgram.QuizHost("pause");
+            Wait.Until(() => program.MessageShown("GAME PAUSED"), "the pause screen is shown");
+            RunningProgram.QuizHost("resume");
+            Wait.Until(() => program.MessageShown(null), "the pause screen clears");
+            program.Finish();
+        }
+
+        [Fact]
+        public void NextGameOpensWithNoSplashLeft()
+        {
+            FieldInfo splash = typeof(Players).GetField("_InfoSplash", BindingFlags.Instance | BindingFlags.NonPublic);
+            for (int game = 0; game < 2; game++)
+            {
+                program.NewGame();
+                program.Start();
+                Wait.Until(() => program.Text("lblQuestion").Contains("capital of France"), "the question is shown");
+                Thread.Sleep(1000);
+                Assert.False(program.OnScreen(() => ((Form)splash.GetValue(program.Screen))?.Visible == true));
+                program.Finish();
+            }
         }
 
         [Fact]
@@ -194,22 +281,21 @@ namespace Tests
             program.NewGame();
             program.Start();
             Wait.Until(() => program.OnScreen(() => Brain.Instance.CurrentQuestion?.Type == "Q1A"), "the buzzer question is current");
-            MethodInfo keyDown = typeof(Players).GetMethod("OnKeyDown", BindingFlags.Instance | BindingFlags.NonPublic);
-            Action<Keys> press = key => program.OnScreen(() => keyDown.Invoke(program.Screen, new object[] { new KeyEventArgs(key) }));
             const string session = "(SELECT MAX(game_session_id) FROM game_sessions)";
             const string players = "SELECT participant_id FROM session_participants WHERE session_id = " + session + " ORDER BY participant_id";
 
-            press(Keys.D2);
+            program.Press(Keys.D4);
+            program.Press(Keys.D2);
             uint second = (uint)program.Query(players).Rows[1][0];
             Assert.Equal(second, (uint)program.Query("SELECT buzzer_user_id FROM game_sessions WHERE game_session_id = " + session).Rows[0][0]);
-            Assert.Equal("manual", program.Query($"SELECT type FROM participant_answers WHERE session_participant_id = {second}").Rows[0][0]);
+            Assert.Equal("manual", program.Query("SELECT type FROM participant_answers WHERE session_participant_id = @p0", second).Rows[0][0]);
 
             RunningProgram.QuizHost("next");
             Wait.Until(() => program.OnScreen(() => Brain.Instance.CurrentQuestion?.Type == "Q2-6A"), "the multiple-choice question is current");
-            press(Keys.D1);
-            press(Keys.B);
+            program.Press(Keys.D1);
+            program.Press(Keys.B);
             uint first = (uint)program.Query(players).Rows[0][0];
-            Assert.Equal("Jupiter", program.Query($"SELECT answer FROM participant_answers WHERE session_participant_id = {first}").Rows[0][0]);
+            Assert.Equal("Jupiter", program.Query("SELECT answer FROM participant_answers WHERE session_participant_id = @p0", first).Rows[0][0]);
             program.Finish();
         }
     }

@@ -52,8 +52,8 @@ namespace ALVEZO
         }
 
         /// <summary>
-        /// A small window whose title shows what the program is doing. Closing it disposes it: the
-        /// next use makes a new one, which is shown again once Reset readies the next game.
+        /// A small window whose title shows what the program is doing, shown while ShowSplash is set.
+        /// Closing it clears ShowSplash until Reset readies the next game.
         /// </summary>
         public Form InfoSplash
         {
@@ -71,8 +71,8 @@ namespace ALVEZO
                         TopMost = true,
                     };
                     _InfoSplash.FormClosed += (sender, e) => ShowSplash = false;
-                    if (ShowSplash) _InfoSplash.Show(this);
                 }
+                if (ShowSplash && !_InfoSplash.Visible) _InfoSplash.Show(this);
                 return _InfoSplash;
             }
         }
@@ -172,6 +172,7 @@ namespace ALVEZO
         {
             BuzzedIn = false;
             AnsweringPlayer = 0;
+            AllPlayers.ForEach(player => player.HasAnswered = false);
             Questions.ShowQuestion(Q);
             Questions.BringToFront();
         }
@@ -244,8 +245,9 @@ namespace ALVEZO
         }
 
         /// <summary>
-        /// A player's number buzzes that player in on a buzzer question; on the other questions it
-        /// is followed by the letter of that player's answer.
+        /// A player's number (of a player on the board) buzzes that player in on a buzzer question; on
+        /// multiple-choice questions and surveys it is followed by the letter of one of the shown
+        /// answers. A typed-answer question takes no letter.
         /// </summary>
         protected override void OnKeyDown(KeyEventArgs e)
         {
@@ -254,7 +256,7 @@ namespace ALVEZO
             if (question == null) return;
             int number = e.KeyCode >= Keys.D1 && e.KeyCode <= Keys.D9 ? e.KeyCode - Keys.D0
                 : e.KeyCode >= Keys.NumPad1 && e.KeyCode <= Keys.NumPad9 ? e.KeyCode - Keys.NumPad0 : 0;
-            if (number > 0)
+            if (number > 0 && number <= ActivePlayers.Count)
             {
                 if (question.Type != "Q1A" || question.IsTypedAnswerQuestion)
                     AnsweringPlayer = number;
@@ -264,7 +266,7 @@ namespace ALVEZO
                     Brain.Instance.InjectBuzzIn(number);
                 }
             }
-            else if (AnsweringPlayer > 0 && e.KeyCode >= Keys.A && e.KeyCode <= Keys.Z)
+            else if (AnsweringPlayer > 0 && !question.IsTypedAnswerQuestion && e.KeyCode >= Keys.A && e.KeyCode - Keys.A < question.Answers.Count)
             {
                 int player = AnsweringPlayer;
                 AnsweringPlayer = 0;

@@ -38,13 +38,18 @@ namespace ALVEZO.Controls
             }
         }
 
+        private bool _HasAnswered;
         /// <summary>
         /// Shows a check mark beside the name while true.
         /// </summary>
         public bool HasAnswered
         {
-            get { return lblAnswered.Visible; }
-            set { lblAnswered.Visible = value; }
+            get { return _HasAnswered; }
+            set
+            {
+                _HasAnswered = value;
+                lblAnswered.Visible = value;
+            }
         }
 
         #region Designer
