@@ -96,5 +96,12 @@ namespace Tests
             again.ReadTable("Players").Wait();
             Assert.Equal(new[] { "Ann", "Rob" }, again["Players"].Rows.Cast<System.Data.DataRow>().Select(row => (string)row["Name"]));
         }
+
+        [Fact]
+        public void BuildDateIsWhenTheEngineWasBuilt()
+        {
+            DateTime written = File.GetLastWriteTime(typeof(Extensions).Assembly.Location);
+            Assert.InRange(Extensions.BuildDate, written.AddDays(-1), written.AddDays(1));
+        }
     }
 }

@@ -42,9 +42,26 @@ namespace TriviaEngine.Models
             set { setModelCollectionToElement(nameof(Answers), value); }
         }
 
+        private List<AnswerModel> _displayedAnswers;
+        private string _displayedAnswersSource;
+
         /// <summary>
-        /// The answers that have text, in order: the ones shown to the players.
+        /// The answers that have text, in order: the ones shown to the players. The same answer
+        /// objects come back while the answers are unchanged, so an answer's index can be looked up.
         /// </summary>
-        public List<AnswerModel> DisplayedAnswers => Answers.Where(answer => !string.IsNullOrEmpty(answer.Text)).ToList();
+        public List<AnswerModel> DisplayedAnswers
+        {
+            get
+            {
+                IEnumerable<AnswerModel> answers = Answers;
+                string source = _source.Root.Element(nameof(Answers)).ToString();
+                if (source != _displayedAnswersSource)
+                {
+                    _displayedAnswers = answers.Where(answer => !string.IsNullOrEmpty(answer.Text)).ToList();
+                    _displayedAnswersSource = source;
+                }
+                return _displayedAnswers;
+            }
+        }
     }
 }

@@ -5,7 +5,8 @@ namespace TorroNix.UI
 {
   /// <summary>
   /// The about and registration window: the application's title, version, build date, status
-  /// and trials, with the about part and the registration part in one panel. Closing it hides it.
+  /// and trials, with the about part and the registration part in one panel. Closing it hides it
+  /// while the game runs; before that it is the main window, and closing it ends the application.
   /// </summary>
   public partial class HelpAbout : Window
   {
@@ -28,8 +29,11 @@ namespace TorroNix.UI
 
     protected override void OnClosing (CancelEventArgs e)
     {
-      e.Cancel = true;
-      Hide();
+      if (FentetorApp.Current.IsRunning)
+      {
+        e.Cancel = true;
+        Hide();
+      }
       base.OnClosing(e);
     }
   }

@@ -11,7 +11,7 @@ namespace TriviaEngine.UI.Windows
 {
     /// <summary>
     /// Sets the part of a media clip that plays: the video fills the first row of a seven-column
-    /// grid (MEModel adds it), under it the position, start and end sliders, the rate and the
+    /// grid (MEModel adds it, closing takes it out), under it the position, start and end sliders, the rate and the
     /// Play, Pause, Save and Cancel buttons. Save and Cancel close it through DialogResult.
     /// </summary>
     public class MediaEditor : Window
@@ -40,7 +40,7 @@ namespace TriviaEngine.UI.Windows
             Height = 600;
             WindowStartupLocation = WindowStartupLocation.CenterScreen;
             DataContext = MediaStatus;
-            Closed += (S, E) => IsOpen = false;
+            Closed += (S, E) => { IsOpen = false; (Content as Grid).Children.Remove(MEModel.MediaParent); };
 
             var grid = new Grid();
             for (int i = 0; i < 7; i++)
