@@ -93,9 +93,9 @@ namespace CountDown
             {
                 seconds--;
             }
-            else
+            else if (minutes > 0)
             {
-                // At zero seconds a minute is borrowed, e.g. 1:00 becomes 0:59.
+                // At zero seconds a minute is borrowed, e.g. 1:00 becomes 0:59; 0:00 stays.
                 minutes--;
                 seconds = 59;
             }
