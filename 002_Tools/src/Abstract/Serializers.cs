@@ -264,7 +264,7 @@ namespace Tools.Abstract
         private static System.Windows.Point
                                 ReadPoint       (XmlReader Reader)                  { return System.Windows.Point.Parse(Reader["Value"]); }
         private static void     Write           (XmlWriter writer, System.Windows.Point toWrite)    
-                                                                                    { writer.WriteAttributeString("Value", toWrite.ToString()); }
+                                                                                    { writer.WriteAttributeString("Value", toWrite.ToString(CultureInfo.InvariantCulture)); }
 
         /// <summary>
         /// Channels are stored as scRGB floats and passed in the A, R, G, B order that FromScRgb
@@ -300,8 +300,8 @@ namespace Tools.Abstract
             System.Windows.Point End = Reader.Read<System.Windows.Point>();
             GradientStopCollection GradientStops = new GradientStopCollection();
             // Offsets are not stored; stops are respaced evenly on read. For example, 3 stops get
-            // offsets 0, 0.5 and 1, whatever they were when written.
-            for(int i = 0; i < StopCount; ++i) GradientStops.Add(new GradientStop(Reader.Read<Color>(), i / (StopCount - 1d)));
+            // offsets 0, 0.5 and 1, whatever they were when written; a single stop gets 0.
+            for(int i = 0; i < StopCount; ++i) GradientStops.Add(new GradientStop(Reader.Read<Color>(), StopCount > 1 ? i / (StopCount - 1d) : 0));
             return new LinearGradientBrush(GradientStops, Start, End);
         }
         private static void Write(XmlWriter writer, LinearGradientBrush toWrite)
