@@ -47,7 +47,10 @@ namespace Tests
         [Fact]
         public void SettingsRoundTripThroughProtobuf()
         {
-            var panel = new GraphicsPanel { DrawStyle = DrawStyle.Gradient, PrimaryColor = Color.FromArgb(10, 20, 30), SecondaryColor = Color.FromArgb(200, 100, 50), Angle = 30f, Tag = "back.png" };
+            var picture = new MemoryStream();
+            new Bitmap(3, 2).Save(picture, System.Drawing.Imaging.ImageFormat.Png);
+            var panel = new GraphicsPanel { DrawStyle = DrawStyle.Gradient, PrimaryColor = Color.FromArgb(10, 20, 30), SecondaryColor = Color.FromArgb(200, 100, 50), Angle = 30f, Tag = "back.png",
+                BackgroundImage = Image.FromStream(picture) };
             var stream = new MemoryStream();
             Serializer.Serialize(stream, panel.Settings);
             stream.Position = 0;
@@ -57,6 +60,8 @@ namespace Tests
             Assert.Equal(Color.FromArgb(200, 100, 50).ToArgb(), restored.SecondaryColor.ToArgb());
             Assert.Equal(30f, restored.Angle);
             Assert.Equal("back.png", restored.Tag);
+            Assert.Equal(new Size(3, 2), restored.BackgroundImage.Size);
+            restored.BackgroundImage.Save(new MemoryStream(), System.Drawing.Imaging.ImageFormat.Png);
         }
 
         [Fact]

@@ -52,7 +52,8 @@ namespace GraphicsLib
 
         private Size GetStringSize(int testSize)
         {
-            return TextRenderer.MeasureText(Text, new Font(Font.FontFamily, testSize, Font.Style));
+            using (Font testFont = new Font(Font.FontFamily, testSize, Font.Style))
+                return TextRenderer.MeasureText(Text, testFont);
         }
 
         /// <summary>

@@ -47,10 +47,9 @@ namespace GraphicsLib
 
         public static Image ParseBytesToImage(byte[] bytes)
         {
-            using (MemoryStream ms = new MemoryStream(bytes))
-            {
-                return Image.FromStream(ms);
-            }
+            // The stream is left open: the image reads from it for as long as it is drawn or
+            // saved.
+            return Image.FromStream(new MemoryStream(bytes));
         }
     }    
 }

@@ -64,7 +64,7 @@ namespace GraphicsLib
         {
 
             // Fills the entire client area; on an empty rectangle the gradient brush constructor
-            // throws, so a zero-size client area fails when DrawStyle is Gradient.
+            // throws, so a zero-size client area is not filled when DrawStyle is Gradient.
             Rectangle r = this.ClientRectangle;
 
 
@@ -75,7 +75,7 @@ namespace GraphicsLib
                     e.Graphics.FillRectangle(brush, r);
             }
             //paint background with gradient color
-            else if (this.DrawStyle == DrawStyle.Gradient)
+            else if (this.DrawStyle == DrawStyle.Gradient && r.Width > 0 && r.Height > 0)
             {
                 // Angle is passed straight to the brush in degrees; the default 45 runs the
                 // gradient diagonally from PrimaryColor to SecondaryColor.

@@ -142,10 +142,10 @@ namespace GraphicsLib
                 using (SolidBrush brush = new SolidBrush(this.PrimaryColor))
                     e.Graphics.FillRectangle(brush, bounds);
             }
-            else if (this.DrawStyle == DrawStyle.Gradient)
+            else if (this.DrawStyle == DrawStyle.Gradient && bounds.Width > 0 && bounds.Height > 0)
             {
                 // The brush is built from the client rectangle. A zero width or height, for
-                // example a minimized or collapsed control, makes this constructor throw.
+                // example a minimized or collapsed control, would make this constructor throw.
                 using (LinearGradientBrush brush = new LinearGradientBrush(bounds, this.PrimaryColor, this.SecondaryColor, this.Angle))
                     e.Graphics.FillRectangle(brush, bounds);
             }

@@ -136,9 +136,9 @@ namespace GraphicsLib
                 using (SolidBrush brush = new SolidBrush(this.PrimaryColor))
                     e.Graphics.FillRectangle(brush, bounds);
             }
-            else if (this.DrawStyle == DrawStyle.Gradient)
+            else if (this.DrawStyle == DrawStyle.Gradient && bounds.Width > 0 && bounds.Height > 0)
             {
-                // A zero-sized client rectangle makes this brush constructor throw.
+                // A zero-sized client rectangle would make this brush constructor throw.
                 using (LinearGradientBrush brush = new LinearGradientBrush(bounds, this.PrimaryColor, this.SecondaryColor, this.Angle))
                     e.Graphics.FillRectangle(brush, bounds);
             }

@@ -6,7 +6,7 @@ using ProtoBuf;
 namespace GraphicsLib
 {
     /// <summary>
-    /// Appearance settings saved with protobuf-net. The member numbers 1 to 5 are the stored keys,
+    /// Appearance settings saved with protobuf-net. The member numbers 1 to 6 are the stored keys,
     /// so renumbering one stops earlier saved data from loading into that property.
     /// </summary>
     [ProtoContract()]
@@ -69,6 +69,10 @@ namespace GraphicsLib
 
         public Image BackgroundImage { get; set; }
 
+        /// <summary>
+        /// No image is stored as no bytes, which reads back as no image.
+        /// </summary>
+        [ProtoMember(6)]
         byte[] ProtoBGImage
         {
             get
@@ -82,7 +86,7 @@ namespace GraphicsLib
                     return new byte[0];
                 }
             }
-            set { BackgroundImage = GLTools.ParseBytesToImage(value); }
+            set { BackgroundImage = value.Length > 0 ? GLTools.ParseBytesToImage(value) : null; }
         }
 
         [ProtoMember(5)]
