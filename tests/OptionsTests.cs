@@ -37,6 +37,7 @@ namespace Tests
             var options = new frmOptions();
             options.Show();
             Find<ucFontControl>(options, "fcFontSettings").Font = new Font("DejaVu Serif", 36, FontStyle.Bold);
+            Find<ucLabelColorSlider>(options, "csForeColor").GlowColor = false;
             Find<ucLabelColorSlider>(options, "csForeColor").Color = Color.FromArgb(200, 10, 10);
             Find<ucLabelColorSlider>(options, "csBorderColor").Color = Color.FromArgb(10, 10, 200);
             Find<TrackBar>(options, "tkbBorderSize").Value = 20;
@@ -91,6 +92,8 @@ namespace Tests
         [Fact]
         public void SolidEnablesThePrimaryColourOnlyAndGradientBoth()
         {
+            Settings.Default.BGGradientAngle = 135;
+            Assert.Equal(135f, new ucBGType().GradientAngle);
             Settings.Default.Reset();
             var settings = new ucGradientSettings();
             Form form = Host(settings);

@@ -170,13 +170,15 @@ namespace Tests
             program.OnScreen(() => program.Screen.Controls.Find("tlpPlayers", true).First().Visible = false);
             RunningProgram.QuizHost("next");
             Wait.Until(() => program.OnScreen(() => Brain.Instance.CurrentQuestion?.Type == "Q2-6A"), "the second question is current");
+            program.Query("INSERT INTO participant_answers (session_participant_id, session_id, question_id, answer, type) "
+                + "VALUES (999999, (SELECT MAX(game_session_id) FROM game_sessions), @p0, 'Venus', 'Q2-6A')", program.OnScreen(() => Brain.Instance.CurrentQuestion.ID));
             RunningProgram.QuizHost("answer", "1", "Jupiter");
             RunningProgram.QuizHost("answer", "2", "Jupiter");
             RunningProgram.QuizHost("answer", "3", "Mars");
             var chart = program.OnScreen(() => (System.Windows.Forms.DataVisualization.Charting.Chart)program.Screen.Controls.Find("Chart", true).First());
             Wait.Until(() => program.OnScreen(() => chart.Series.Count == 1 && program.InFront("Chart")), "the chart is shown");
             var counts = program.OnScreen(() => chart.Series[0].Points.Select(p => $"{p.AxisLabel}={p.YValues[0]}").ToArray());
-            Assert.Equal(new[] { "Mars=1", "Jupiter=2", "Venus=0", "Earth=0" }, counts);
+            Assert.Equal(new[] { "Mars=1", "Jupiter=2", "Venus=1", "Earth=0" }, counts);
             program.OnScreen(() => program.Screen.Controls.Find("tlpPlayers", true).First().Visible = true);
             program.Finish();
         }

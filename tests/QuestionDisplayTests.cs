@@ -9,6 +9,7 @@ using ALVEZO.Classes;
 using ALVEZO.Controls;
 using ALVEZO.Controls.Questions;
 using ALVEZO.Forms;
+using ALVEZO.Properties;
 using ALVEZO.Questions;
 using Xunit;
 
@@ -65,12 +66,29 @@ namespace Tests
         [Fact]
         public void AnimatedViewSendsTheQuestionAndAnswers()
         {
-            Question question = Current(MakeQuestion(8, "Rock & roll?", "Q2-6A", "Yes", "No"));
+            Question question = Current(MakeQuestion(8, "Rock & roll?", "Q2-6A", "Yes", "No", "Yes"));
             var view = new ucFlashQuestion { Size = new Size(800, 600) };
             view.ShowQuestion(question);
             var movie = (TriviaFlashObject)view.Controls.Find("swfFlashControl", true).First();
             Assert.Equal("Rock & roll?", movie.QuestionText);
-            Assert.Equal(new[] { "Yes", "No" }, movie.Answers);
+            Assert.Equal(new[] { "Yes", "No", "Yes" }, movie.Answers);
+            view.BuzzIn("Ann & Bob");
+            Assert.Equal("Ann & Bob! Your Answer, Please?", movie.QuestionText);
+            view.Survey(frmOptions.Survey.Average, 3.5f, 2);
+            Assert.StartsWith("Rock & roll?", movie.QuestionText);
+        }
+
+        [Fact]
+        public void BuzzInReachesTheViewThatTurningAnimationOnBroughtToFront()
+        {
+            Question question = Current(MakeQuestion(10, "Who sang it?", "Q1A"));
+            Settings.Default.AnimateQuestions = false;
+            var board = new ucQuestions { Size = new Size(800, 600) };
+            board.ShowQuestion(question);
+            board.AnimatedQuestion = true;
+            board.BuzzIn("Ann");
+            Assert.Equal("Ann! Your Answer, Please?", ((TriviaFlashObject)board.Controls.Find("swfFlashControl", true).First()).QuestionText);
+            Settings.Default.Reset();
         }
 
         [Fact]

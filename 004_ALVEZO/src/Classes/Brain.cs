@@ -668,7 +668,7 @@ namespace ALVEZO.Classes
             try
             {
                 allResponses.Rows.OfType<DataRow>().ToList()
-                                   .ForEach(x => Players.Instance.Invoke(new Action(() => Players.Instance.ActivePlayers.First(y => (uint)x["session_participant_id"] == y.ID).HasAnswered = true)));
+                                   .ForEach(x => Players.Instance.Invoke(new Action(() => Players.Instance.ActivePlayers.Where(y => (uint)x["session_participant_id"] == y.ID).ToList().ForEach(y => y.HasAnswered = true))));
                 }
             catch { }
           
@@ -874,11 +874,11 @@ namespace ALVEZO.Classes
                         FTPGet(x["image"].ToString());
                     try
                     {
-                        Questions.First(y => (int)y.ID == (int)x["session_question_id"]).Picture = Image.FromFile(imageFilePath);
+                        Questions.First(y => (int)y.ID == Convert.ToInt32(x["session_question_id"])).Picture = Image.FromFile(imageFilePath);
                     }
                     catch (FileNotFoundException)
                     {
-                        Questions.First(y => (int)y.ID == (int)x["session_question_id"]).Picture = Image.FromFile(Path.Combine(Tools.TriviaImagePath.FullName, "BrokenImage.jpg"));
+                        Questions.First(y => (int)y.ID == Convert.ToInt32(x["session_question_id"])).Picture = Image.FromFile(Path.Combine(Tools.TriviaImagePath.FullName, "BrokenImage.jpg"));
                     }
                     catch (InvalidOperationException) { }
                 });

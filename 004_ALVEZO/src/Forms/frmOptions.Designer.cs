@@ -72,7 +72,7 @@ namespace ALVEZO.Forms
             this.tlpApplyOkayCancel.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 50F));
             this.tlpApplyOkayCancel.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 50F));
             this.tlpApplyOkayCancel.Controls.Add(this.chkFlickerFix, 0, 0);
-            this.tlpApplyOkayCancel.Controls.Add(this.btnOkay, 2, 1);
+            this.tlpApplyOkayCancel.Controls.Add(this.btnOkay, 1, 1);
             this.tlpApplyOkayCancel.Controls.Add(this.btnPreview, 0, 1);
             this.tlpApplyOkayCancel.Dock = System.Windows.Forms.DockStyle.Fill;
             this.tlpApplyOkayCancel.Location = new System.Drawing.Point(0, 473);

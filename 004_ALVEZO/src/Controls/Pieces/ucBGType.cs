@@ -35,6 +35,7 @@ namespace ALVEZO.Controls.Pieces
             // The setting is in degrees and the trackbar in 45-degree steps 0..7. For example, 135
             // gives 3 and 100 truncates to 2.
             tkbGradientAngle.Value = (int)(Properties.Settings.Default.BGGradientAngle / 45.0f);
+            _GradientAngle = Properties.Settings.Default.BGGradientAngle;
             // Handlers are attached after the initial values load, so loading raises neither
             // ToggleStyle nor GradientChanged.
             rbnGradient.Button.CheckedChanged += new EventHandler(ToggleStyle);

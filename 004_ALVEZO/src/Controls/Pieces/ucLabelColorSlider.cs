@@ -61,7 +61,8 @@ namespace ALVEZO.Controls.Pieces {
 					// The other colour goes back to black so only one of text or glow previews the
 					// choice.
 					lblResult.ForeColor = Color.Black;
-					lblResult.DataBindings.Clear();
+					try { lblResult.DataBindings.Remove(Bindings[1]); }
+					catch(Exception) { }
 					try { lblResult.DataBindings.Remove(Bindings[0]); }
 					catch(Exception) { }
 					lblResult.DataBindings.Add(Bindings[1]);
@@ -72,6 +73,8 @@ namespace ALVEZO.Controls.Pieces {
 					lblResult.ForeColor = Color;
 					lblResult.GlowColor = Color.Black;
 					try { lblResult.DataBindings.Remove(Bindings[1]); }
+					catch(Exception) { }
+					try { lblResult.DataBindings.Remove(Bindings[0]); }
 					catch(Exception) { }
 					lblResult.DataBindings.Add(Bindings[0]);
 					Color = Properties.Settings.Default.TextForeColor;

@@ -155,7 +155,7 @@ namespace ALVEZO.Controls.Questions
 					new FlashArgument()
 					{
 						Type = "string",
-						Value = $"{Player}! Your Answer, Please?",
+						Value = $"{System.Security.SecurityElement.Escape(Player)}! Your Answer, Please?",
 					}
 				)
 			);
@@ -206,7 +206,7 @@ namespace ALVEZO.Controls.Questions
 					{
 						Type = "string",
 						Value =
-							$"{Question.Text}{Environment.NewLine}" +
+							$"{System.Security.SecurityElement.Escape(Question.Text)}{Environment.NewLine}" +
 							(mode == 0 ?
 							$"Survey:{'\n'}Average: {Result.ToString("0.00")}{'\n'}" +
 							$"Responses : {Answers}{'\n'}Thanks for your feedback!" :
@@ -805,14 +805,15 @@ namespace ALVEZO.Controls.Questions
                 List<string> QAFunctions = new List<string>();
                 // Questions of type "Q1A" send only the question text and no answer calls.
                 if (Question.Type != "Q1A")
-                    Question.Answers.Where(answer => answer != "").ToList().ForEach(delegate(string answer)
+                    Enumerable.Range(0, Question.Answers.Count).Where(slot => Question.Answers[slot] != "").ToList().ForEach(delegate(int slot)
                     {
+                        string answer = Question.Answers[slot];
                         args.Add(new List<FlashArgument>()
                     {
                         new FlashArgument()
                         {
                             Type = "number",
-                            Value = (Question.Answers.IndexOf(answer)+ 1).ToString()
+                            Value = (slot + 1).ToString()
                         },
                         new FlashArgument()
                         {

@@ -30,11 +30,15 @@ namespace ALVEZO.Controls.Questions
 
         /// <summary>
         /// The getter always reads the saved setting. The setter only switches which view is in
-        /// front and does not store the value.
+        /// front, and which one BuzzIn, Correct, Incorrect and Survey reach, and does not store the
+        /// value.
         /// </summary>
         public bool AnimatedQuestion { get => Settings.Default.AnimateQuestions; set
             {
-                if (value)
+                // As in ShowQuestion, a current question with a picture stays in the plain view.
+                Animated = value && !(Brain.Initialized && Brain.Instance.Questions.Count > 0 && Brain.Instance.CurrentQuestionNum > 0
+                    && Brain.Instance.Questions[Brain.Instance.CurrentQuestionNum - 1].Picture != null);
+                if (Animated)
                 {
                     FlashQuestion.BringToFront();
                     if (Brain.Initialized)
@@ -122,6 +126,7 @@ namespace ALVEZO.Controls.Questions
         {
             Chart.Series.Clear();
             Chart.Series.Add(Data);
+            foreach (Title title in Chart.Titles) title.Font.Dispose();
             Chart.Titles.Clear();
             Chart.Titles.Add(new Title() { Alignment = ContentAlignment.MiddleCenter, Docking = Docking.Top, Font = new Font(frmOptions.Instance.Font.FontFamily, 36, frmOptions.Instance.Font.Style), ForeColor = Settings.Default.TextForeColor, Text = Brain.Instance.CurrentQuestion.Text });
             Chart.Update();
