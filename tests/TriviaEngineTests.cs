@@ -63,7 +63,9 @@ namespace Tests
 
                 var local = new FileInfo(Path.Combine(TempFolder(), "questions.txt"));
                 File.WriteAllText(local.FullName, "first\n\nsecond\n");
-                Ftp.PutFile(local, "/Rounds/Round1").Wait();
+                // The listing's lines end in CR LF, and Mono's newline here is LF alone.
+                Assert.Equal(new[] { "Round1" }, Ftp.DirectoryList("/Rounds/").Result.Select(name => name.TrimEnd('\r')));
+                Ftp.PutFile(local, "Rounds/Round1").Wait();
                 Assert.Equal(new[] { "first", "second" }, Ftp.ReadFile("Rounds/Round1/questions.txt").Result);
                 var copy = new FileInfo(Path.Combine(TempFolder(), "copy.txt"));
                 Ftp.GetFile("Rounds/Round1/questions.txt", copy).Wait();
@@ -81,7 +83,8 @@ namespace Tests
             Run("mysql", "-e \"CREATE DATABASE IF NOT EXISTS engine_test; CREATE USER IF NOT EXISTS 'engine'@'127.0.0.1' IDENTIFIED BY 'engine'; "
                 + "GRANT ALL ON engine_test.* TO 'engine'@'127.0.0.1'; DROP TABLE IF EXISTS engine_test.Players; "
                 + "CREATE TABLE engine_test.Players (Player_ID INT PRIMARY KEY, Name VARCHAR(50)); "
-                + "INSERT INTO engine_test.Players VALUES (1, 'Ann'), (2, 'Bob');\"");
+                + "INSERT INTO engine_test.Players VALUES (1, 'Ann'), (2, 'Bob'); DROP TABLE IF EXISTS engine_test.Games; "
+                + "CREATE TABLE engine_test.Games (Game_ID INT PRIMARY KEY, Title VARCHAR(50)); INSERT INTO engine_test.Games VALUES (1, 'Quiz');\"");
             Func<Sql> connect = () => new Sql { Server = "127.0.0.1", Database = "engine_test", User = "engine", Password = "engine" };
 
             var sql = connect();
@@ -91,10 +94,13 @@ namespace Tests
 
             sql["Players"].Rows[1]["Name"] = "Rob";
             sql.Write(sql["Players"]).Wait();
+            sql.ReadTable("Games").Wait();
+            sql["Players"].Rows[0]["Name"] = "Anna";
+            sql.Write().Wait();
 
             var again = connect();
             again.ReadTable("Players").Wait();
-            Assert.Equal(new[] { "Ann", "Rob" }, again["Players"].Rows.Cast<System.Data.DataRow>().Select(row => (string)row["Name"]));
+            Assert.Equal(new[] { "Anna", "Rob" }, again["Players"].Rows.Cast<System.Data.DataRow>().Select(row => (string)row["Name"]));
         }
 
         [Fact]

@@ -77,7 +77,7 @@ namespace TriviaEngine.Abstract
 
         public bool Equals(DataModel<IdType> other)
         {
-            return Id.Equals(other.Id);
+            return other != null && System.Collections.Generic.EqualityComparer<IdType>.Default.Equals(Id, other.Id);
         }
     }
 }

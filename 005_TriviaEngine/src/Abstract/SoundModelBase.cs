@@ -166,12 +166,24 @@ namespace TriviaEngine.Abstract
         {
             // The message is shown and later closed without awaiting, so the copy starts at once.
             _ = SimpleMessage.ShowAsync( string.Format( "Copying {0} to {1}{2}...", source.Name, Environment.NewLine, _diSoundPath.FullName ) );
-            using( var ss = source.OpenRead() )
-            using( var ts = target.Create() )
+            try
             {
-                ss.CopyTo( ts );
+                using( var ss = source.OpenRead() )
+                using( var ts = target.Create() )
+                {
+                    ss.CopyTo( ts );
+                }
             }
-            _ = SimpleMessage.CloseAsync();
+            catch
+            {
+                // A partial copy is removed, so it is not reused later as an existing target.
+                target.Delete();
+                throw;
+            }
+            finally
+            {
+                _ = SimpleMessage.CloseAsync();
+            }
         }
 
         protected static FileInfo _buildSoundFilePath( string soundFile )

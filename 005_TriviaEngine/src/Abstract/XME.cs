@@ -257,7 +257,7 @@ namespace TriviaEngine.Abstract {
 			return Point.Parse(_getValue(source));
 		}
 		static void _write(XObject target, Point value) {
-			_setValue(target, value.ToString());
+			_setValue(target, value.ToString(System.Globalization.CultureInfo.InvariantCulture));
 		}
 		#endregion
 
@@ -322,8 +322,9 @@ namespace TriviaEngine.Abstract {
 		}
 		static void _write(XObject source, LinearGradientBrush value) {
 			(source as XElement).WriteCollection(value.GradientStops);
-			// The position attributes are updated, not created, so they must already exist on the
-			// element.
+			// The position attributes are created when the element lacks them, then updated.
+			(source as XElement).SetAttributeValue("StartPosition", string.Empty);
+			(source as XElement).SetAttributeValue("EndPosition", string.Empty);
 			_write((source as XElement).Attribute("StartPosition"), value.StartPoint);
 			_write((source as XElement).Attribute("EndPosition"), value.EndPoint);
 		}

@@ -13,8 +13,8 @@ using TorroNix;
 namespace TriviaEngine.Abstract
 {
     /// <summary>
-    /// Model stored as one XDocument. Getters copy a missing element or attribute from Default
-    /// before reading, so the document fills in towards Default's shape as values are read.
+    /// Model stored as one XDocument. Getters and setters copy a missing element or attribute from
+    /// Default before reading or writing it, so the document fills in towards Default's shape.
     /// </summary>
     public class XmlModel : ModelBase, IXmlSerializable
     {
@@ -237,18 +237,37 @@ namespace TriviaEngine.Abstract
         }
         protected virtual void setToRootAttribute<T>( string property, T value )
         {
+            if( _source.Root.Attribute( property ) == null )
+            {
+                _source.Root.SetAttributeValue( property, Default.Root.Attribute( property ).Value );
+            }
+
             XME.Write<T>( _source.Root.Attribute( property ), value );
 
             OnPropertyChanged( property );
         }
         protected virtual void setToElement<T>( string property, T value )
         {
+            if( _source.Root.Element( property ) == null )
+            {
+                _source.Root.Add( Default.Root.Element( property ) );
+            }
+
             XME.Write<T>( _source.Root.Element( property ), value );
 
             OnPropertyChanged( property );
         }
         protected virtual void setToAttribute<T>( string property, string attribute, T value )
         {
+            if( _source.Root.Element( property ) == null )
+            {
+                _source.Root.Add( Default.Root.Element( property ) );
+            }
+            else if( _source.Root.Element( property ).Attribute( attribute ) == null )
+            {
+                _source.Root.Element( property ).SetAttributeValue( attribute, Default.Root.Element( property ).Attribute( attribute ).Value );
+            }
+
             XME.Write<T>( _source.Root.Element( property ).Attribute( attribute ), value );
 
             OnPropertiesChanged( property, attribute );
@@ -267,6 +286,11 @@ namespace TriviaEngine.Abstract
             if( value == null )
                 return;
 
+            if( _source.Root.Element( property ) == null )
+            {
+                _source.Root.Add( Default.Root.Element( property ) );
+            }
+
             value.WriteSource?.Invoke();
             _source.Root.Element( property ).ReplaceWith( value._source.Root );
             // The inserted clone carries the child's root name; it is found by that name and
@@ -283,6 +307,11 @@ namespace TriviaEngine.Abstract
         }
         protected virtual void setCollectionToElement<T>( string property, IEnumerable<T> value )
         {
+            if( _source.Root.Element( property ) == null )
+            {
+                _source.Root.Add( Default.Root.Element( property ) );
+            }
+
             XME.WriteCollection<T>( _source.Root.Element( property ), value );
 
             OnPropertyChanged( property );
@@ -312,6 +341,11 @@ namespace TriviaEngine.Abstract
             }
             var l = value.ToList();
 
+            if( _source.Root.Element( property ) == null )
+            {
+                _source.Root.Add( Default.Root.Element( property ) );
+            }
+
             _source.Root.Element( property ).RemoveNodes();
             _source.Root.Element( property ).Add( l.Select( v => v._source.Root ) );
 
@@ -332,8 +366,6 @@ namespace TriviaEngine.Abstract
                 // Only one element is loaded, and the shared header always replaces any
                 // declaration in the input.
                 _source = new XDocument( _XDocumentHeader, XElement.Load( reader ) );
-
-                reader.Close();
             }
             catch( Exception ex )
             {
@@ -342,6 +374,11 @@ namespace TriviaEngine.Abstract
                 // On any read failure the document falls back to a copy of Default, so later edits
                 // leave the type's Default unchanged.
                 _source = new XDocument( this.Default );
+            }
+            finally
+            {
+                // Closed on failure too, so a file's stream is released either way.
+                reader.Close();
             }
 
             // ReadSource lets derived types pull values from the document after every load,

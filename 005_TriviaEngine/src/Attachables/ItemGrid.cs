@@ -64,10 +64,10 @@ namespace TriviaEngine.Attachables
 
                 // Get a min/max extent of controls to display
                 int max = itemCount;
-                // An ItemCount of zero or less shows every source item. A positive ItemCount sets
-                // the child count and must not exceed the number of source items, because each
+                // An ItemCount of zero or less shows every source item. A positive ItemCount caps
+                // the child count, which never exceeds the number of source items, because each
                 // child indexes into the source.
-                max = itemCount > 0 ? max : source.Count;
+                max = itemCount > 0 ? Math.Min(max, source.Count) : source.Count;
 
                 // Get template to use for child control generation
                 DataTemplate template = GetItemTemplate(grid);

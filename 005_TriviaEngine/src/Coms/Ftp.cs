@@ -37,7 +37,7 @@ namespace TriviaEngine.Coms
             FTPWRQ.Credentials = Credentials;
             using (var FTPWR = await FTPWRQ.GetResponseAsync() as FtpWebResponse)
                 using (var DirReader = new StreamReader(FTPWR.GetResponseStream()))
-                    return (await DirReader.ReadToEndAsync()).Split(Environment.NewLine.ToCharArray(), StringSplitOptions.RemoveEmptyEntries).Skip(2);
+                    return (await DirReader.ReadToEndAsync()).Split(Environment.NewLine.ToCharArray(), StringSplitOptions.RemoveEmptyEntries).Where(Name => Name != "." && Name != "..");
         }
         /// <summary>
         /// Downloads a file from the FTP Server.
@@ -87,9 +87,9 @@ namespace TriviaEngine.Coms
             // This check runs first, so a missing local file fails before any network request is
             // made.
             if (!sourceFile.Exists) { throw new FileNotFoundException("File No Longer Exists : " + sourceFile?.ToString()); }
-            // A null DirectoryPath inserts nothing, which puts the file straight under the base
-            // URL.
-            var FTPWRQ = WebRequest.Create(FtpUrl + (DirectoryPath ?? String.Empty) + "/" + sourceFile.Name) as FtpWebRequest;
+            // A "/" is inserted after the base URL and after DirectoryPath; a null DirectoryPath
+            // puts the file straight under the base URL.
+            var FTPWRQ = WebRequest.Create(FtpUrl + "/" + (DirectoryPath == null ? String.Empty : DirectoryPath + "/") + sourceFile.Name) as FtpWebRequest;
             FTPWRQ.Method = WebRequestMethods.Ftp.UploadFile;
             FTPWRQ.Credentials = Credentials;
             FTPWRQ.UseBinary = true;
@@ -129,7 +129,8 @@ namespace TriviaEngine.Coms
             }
         }
         /// <summary>
-        /// Creates a single directory. The directory string shouldn't start with a "/."
+        /// Creates a single directory. The directory string has to start with a "/", as
+        /// CreateDirectories passes it.
         /// </summary>
         public static async Task CreateDirectory(string Directory)
         {

@@ -141,15 +141,11 @@ namespace TriviaEngine.Coms
                 else if (Tables is string[])
                     foreach (string Table in Tables)
                     {
-                        // The named adapters are taken to be the last Tables.Length entries, in
-                        // the same order. With 3 adapters and names {a,b,c}, "b" maps to 3-3+1 =
-                        // 1. IndexOf returns the first match, so a repeated name reuses the first
-                        // one's adapter.
-                        Adapter = _adapters[_adapters.Count - Tables.Length + Tables.ToList().IndexOf(Table)];
+                        // Each named table's adapter sits at that table's position in the DataSet.
+                        Adapter = _adapters[this.Tables.IndexOf(Table)];
                         Adapter.SelectCommand.Connection = MSQCon;
-                        // Filling by name adds a table of that name to the DataSet if it is not
-                        // already present; one already there is cleared so a reload does not
-                        // append the same rows a second time.
+                        // The table is already in the DataSet (SetAdapter put it there); it is
+                        // cleared so a reload does not append the same rows a second time.
                         if (_ds.Tables.Contains(Table))
                             _ds.Tables[Table].Clear();
                         Tasks.Add(Adapter.FillAsync(_ds, Table));
@@ -216,11 +212,23 @@ namespace TriviaEngine.Coms
 
             await Read(Table);
         }
+        /// <summary>
+        /// Puts the adapter at its table's position in the DataSet, replacing the one read before;
+        /// a table read for the first time is added to the DataSet and its adapter appended.
+        /// </summary>
+        private void SetAdapter(string Table, MySqlDataAdapter Selector)
+        {
+            if (!_ds.Tables.Contains(Table))
+            {
+                _ds.Tables.Add(Table);
+                _adapters.Add(Selector);
+                return;
+            }
+            _adapters[_ds.Tables.IndexOf(Table)].Dispose();
+            _adapters[_ds.Tables.IndexOf(Table)] = Selector;
+        }
         public async Task ReadTables(string[] Tables)
         {
-            // The adapter list is rebuilt so that entry i matches Tables[i]. Read then fills by
-            // those positions.
-            _adapters.Clear();
             string SQL = "";
             MySqlDataAdapter Selector;
             foreach (string table in Tables)
@@ -228,13 +236,12 @@ namespace TriviaEngine.Coms
                 Selector = new MySqlDataAdapter();
                 SQL = string.Format("SELECT * FROM `{0}` AS `{0}`;", EscapeIdentifier(table));
                 Selector.SelectCommand = new MySqlCommand(SQL) { CommandType = CommandType.Text };
-                _adapters.Add(Selector);
+                SetAdapter(table, Selector);
             }
             await Read(Tables);
         }
         public async Task ReadTables(string[] Tables, string[] OrderBy)
         {
-            _adapters.Clear();
             string SQL = "";
             string OrderBySQL = String.Empty;
             MySqlDataAdapter Selector;
@@ -254,13 +261,12 @@ namespace TriviaEngine.Coms
                 }
                 else { SQL += string.Format(" ORDER BY `{0}` ASC;", EscapeIdentifier(OrderBySQL)); }
                 Selector.SelectCommand = new MySqlCommand(SQL) { CommandType = CommandType.Text };
-                _adapters.Add(Selector);
+                SetAdapter(table, Selector);
             }
             await Read(Tables);
         }
         public async Task ReadTables(string[] Tables, string[] Filters, object[][] Parameters)
         {
-            _adapters.Clear();
             MySqlDataAdapter Selector;
             int I;
             string SQL = "";
@@ -288,13 +294,12 @@ namespace TriviaEngine.Coms
                     for (int i = 0; i < Params.Length; i++)
                         Selector.SelectCommand.Parameters.AddWithValue("@param_val_" + i.ToString(), Params[i]);
 
-                _adapters.Add(Selector);
+                SetAdapter(table, Selector);
             }
             await Read(Tables);
         }
         public async Task ReadTables(string[] Tables, string[] Filters, object[][] Parameters, string[] OrderBys)
         {
-            _adapters.Clear();
             MySqlDataAdapter Selector = null;
             int I = 0;
             string SQL = string.Empty;
@@ -329,7 +334,7 @@ namespace TriviaEngine.Coms
                     for (int i = 0; i < Params.Length; i++)
                         Selector.SelectCommand.Parameters.AddWithValue("@param_val_" + i.ToString(), Params[i]);
 
-                _adapters.Add(Selector);
+                SetAdapter(table, Selector);
             }
             await Read(Tables);
         }

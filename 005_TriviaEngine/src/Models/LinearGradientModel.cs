@@ -102,7 +102,9 @@ namespace TriviaEngine.Models
                 case NotifyCollectionChangedAction.Add:
                     foreach (GradientStop GS in e.NewItems)
                     {
-                        _linearGradient.GradientStops.Add(GS);
+                        // Stopping the cycle above rebuilt the brush from Stops, which already
+                        // holds the new stop.
+                        if (!isCycling) _linearGradient.GradientStops.Add(GS);
                         // Each stop gets its own keyframe; the dictionary entry is what later lets
                         // the stop be removed without error.
                         _createKeyFrameFromGradientStop(GS);
@@ -119,7 +121,7 @@ namespace TriviaEngine.Models
             }
             //after the source array has changed
             foreach (int i in _stops.Select(_stops.IndexOf))
-                _stops[i].Offset = i / (_stops.Count - 1d);
+                _stops[i].Offset = _stops.Count > 1 ? i / (_stops.Count - 1d) : 0;
 
             if (isCycling) IsCycling = true;
         }
@@ -282,7 +284,8 @@ namespace TriviaEngine.Models
             get { return getFromRootAttribute<bool>("IsCycling"); }
             set
             {
-                // With one stop or none there is nothing to cycle, so the flag is forced to false.
+                // With one stop or none there is nothing to cycle, so the flag is forced to false
+                // and a running cycle is ended.
                 if (Stops.Count > 1)
                 {
                     setToRootAttribute("IsCycling", value);
@@ -291,6 +294,7 @@ namespace TriviaEngine.Models
                 }
                 else
                 {
+                    if (IsCycling) _endCycling();
                     setToRootAttribute("IsCycling", false);
                 }
             }
@@ -331,8 +335,8 @@ namespace TriviaEngine.Models
         public static XElement newElement(string elementName, bool allowColorCycling, LinearGradientBrush source)
         {
             return new XElement(elementName,
-                new XAttribute("StartPosition", source.StartPoint.ToString()),
-                new XAttribute("EndPosition", source.EndPoint.ToString()),
+                new XAttribute("StartPosition", source.StartPoint.ToString(System.Globalization.CultureInfo.InvariantCulture)),
+                new XAttribute("EndPosition", source.EndPoint.ToString(System.Globalization.CultureInfo.InvariantCulture)),
                 new XAttribute("AllowColorCycling", allowColorCycling.ToString()),
                 new XAttribute("IsCycling", false.ToString()),
                 new XAttribute("CycleRate", Extensions.ToBase64String(1d)),

@@ -108,7 +108,7 @@ namespace TriviaEngine.Models
         /// <summary>
         /// Opening media in LibVLC needs a Play call, so this plays, mutes while the player reports
         /// Playing, pauses, and then on Paused unmutes and seeks to StartPosition. States are
-        /// polled every 10 ms until Paused is reached.
+        /// polled every 10 ms until Paused is reached, or until the player stops, ends or fails.
         /// </summary>
         private static async Task _onMediaChangedAsync(object s, MediaPlayerMediaChangedEventArgs e) {
             MediaPlayer.Play();
@@ -116,6 +116,8 @@ namespace TriviaEngine.Models
             {
                 switch (MediaPlayer.State)
                 {
+                    case VLCState.NothingSpecial://Play has not taken effect yet.
+                    case VLCState.Buffering:
                     case VLCState.Opening://Wait while media is opening.
                         await Task.Delay(10);
                         break;
@@ -128,6 +130,8 @@ namespace TriviaEngine.Models
                         MediaPlayer.Mute = false;
                         MediaStatus.CurrentPosition = MediaStatus.StartPosition;
                         MediaStatus.AllPropertiesChanged();
+                        return;
+                    default://Stopped, Ended or Error: the media did not load, so there is nothing to wait for.
                         return;
                 }
             }

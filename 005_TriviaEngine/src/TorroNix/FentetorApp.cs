@@ -183,7 +183,8 @@ Please Provide A Unique Round Name", "Round Already Exists.");
       if (toEdit?.Exists == true)
         if (File.Exists("TriviaEditor.exe"))
         {
-          Process.Start(new ProcessStartInfo("TriviaEditor.exe", $"-Application \"{AppTitle}\" -TriviaSet \"{toEdit.FullName}\"")).WaitForExit();
+          using (var editor = Process.Start(new ProcessStartInfo("TriviaEditor.exe", $"-Application \"{AppTitle}\" -TriviaSet \"{toEdit.FullName}\"")))
+            editor.WaitForExit();
 
           foreach (DirectoryInfo missingRound in RoundSourceDirectories.Where(DI => !DI.Exists).ToList())
             RoundSourceDirectories.Remove(missingRound);
@@ -561,6 +562,7 @@ Have a nice day.", "You were warned.");
       {
         Dialogues.Error("Can only run a single instance of this program.", "One at a time.");
         Shutdown();
+        return 0;
       }
       else
         if (IsRegistrable)
