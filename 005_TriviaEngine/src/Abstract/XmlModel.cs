@@ -229,6 +229,16 @@ namespace TriviaEngine.Abstract
             } );
         }
 
+        /// <summary>
+        /// Before a write, a missing element is copied from Default, as the getters do before a read.
+        /// </summary>
+        private void copyMissingElement( string property )
+        {
+            if( _source.Root.Element( property ) == null )
+            {
+                _source.Root.Add( Default.Root.Element( property ) );
+            }
+        }
         protected virtual void setToRoot<T>( T value )
         {
             XME.Write<T>( _source.Root, value );
@@ -248,10 +258,7 @@ namespace TriviaEngine.Abstract
         }
         protected virtual void setToElement<T>( string property, T value )
         {
-            if( _source.Root.Element( property ) == null )
-            {
-                _source.Root.Add( Default.Root.Element( property ) );
-            }
+            copyMissingElement( property );
 
             XME.Write<T>( _source.Root.Element( property ), value );
 
@@ -286,10 +293,7 @@ namespace TriviaEngine.Abstract
             if( value == null )
                 return;
 
-            if( _source.Root.Element( property ) == null )
-            {
-                _source.Root.Add( Default.Root.Element( property ) );
-            }
+            copyMissingElement( property );
 
             value.WriteSource?.Invoke();
             _source.Root.Element( property ).ReplaceWith( value._source.Root );
@@ -307,10 +311,7 @@ namespace TriviaEngine.Abstract
         }
         protected virtual void setCollectionToElement<T>( string property, IEnumerable<T> value )
         {
-            if( _source.Root.Element( property ) == null )
-            {
-                _source.Root.Add( Default.Root.Element( property ) );
-            }
+            copyMissingElement( property );
 
             XME.WriteCollection<T>( _source.Root.Element( property ), value );
 
@@ -341,10 +342,7 @@ namespace TriviaEngine.Abstract
             }
             var l = value.ToList();
 
-            if( _source.Root.Element( property ) == null )
-            {
-                _source.Root.Add( Default.Root.Element( property ) );
-            }
+            copyMissingElement( property );
 
             _source.Root.Element( property ).RemoveNodes();
             _source.Root.Element( property ).Add( l.Select( v => v._source.Root ) );

@@ -218,14 +218,17 @@ namespace TriviaEngine.Coms
         /// </summary>
         private void SetAdapter(string Table, MySqlDataAdapter Selector)
         {
-            if (!_ds.Tables.Contains(Table))
+            int Index = _ds.Tables.IndexOf(Table);
+            if (Index < 0)
             {
                 _ds.Tables.Add(Table);
                 _adapters.Add(Selector);
-                return;
             }
-            _adapters[_ds.Tables.IndexOf(Table)].Dispose();
-            _adapters[_ds.Tables.IndexOf(Table)] = Selector;
+            else
+            {
+                _adapters[Index].Dispose();
+                _adapters[Index] = Selector;
+            }
         }
         public async Task ReadTables(string[] Tables)
         {

@@ -36,8 +36,7 @@ namespace ALVEZO.Controls.Questions
         public bool AnimatedQuestion { get => Settings.Default.AnimateQuestions; set
             {
                 // As in ShowQuestion, a current question with a picture stays in the plain view.
-                Animated = value && !(Brain.Initialized && Brain.Instance.Questions.Count > 0 && Brain.Instance.CurrentQuestionNum > 0
-                    && Brain.Instance.Questions[Brain.Instance.CurrentQuestionNum - 1].Picture != null);
+                Animated = value && !(Brain.Initialized && Brain.Instance.CurrentQuestion?.Picture != null);
                 if (Animated)
                 {
                     FlashQuestion.BringToFront();
