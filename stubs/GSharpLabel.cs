@@ -1,7 +1,9 @@
+// Stand-in for the outside FormTools.Components.GSharpLabel glow label, which no package registry
+// serves: gLabel's stand-in under the member names this project calls.
 namespace FormTools.Components
 {
     /// <summary>
-    /// Glow label under the names the maker's code uses: GlowSize, GlowOnMouseOver and PulseRate
+    /// Glow label under the names the project's code uses: GlowSize, GlowOnMouseOver and PulseRate
     /// are gLabel's Glow, MouseOver and PulseSpeed.
     /// </summary>
     public class GSharpLabel : gLabel.gLabel
