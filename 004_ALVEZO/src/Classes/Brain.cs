@@ -72,8 +72,8 @@ namespace ALVEZO.Classes
         private bool GotStartTime = false;
         private bool GotEndTime = false;
         private bool GotWinners = false;
-        private TimeSpan CreatedElapsed { get { string NOW = "SELECT UNIX_TIMESTAMP() AS NOW"; string param_val_1 = "SELECT created_at FROM game_sessions WHERE game_session_id = @param_val_1"; return TimeSpan.FromSeconds((long)GetDataTable(NOW).Rows[0]["NOW"] - (uint)GetDataTable(param_val_1, SessionID).Rows[0]["created_at"]); } }
-        private TimeSpan StartedElapsed { get { string NOW = "SELECT UNIX_TIMESTAMP() AS NOW"; string param_val_1 = "SELECT started_at FROM game_sessions WHERE game_session_id = @param_val_1"; return TimeSpan.FromSeconds((long)GetDataTable(NOW).Rows[0]["NOW"] - (int)GetDataTable(param_val_1, SessionID).Rows[0]["started_at"]); } }
+        private TimeSpan CreatedElapsed { get { string NowQuery = "SELECT UNIX_TIMESTAMP() AS NOW"; string CreatedAtQuery = "SELECT created_at FROM game_sessions WHERE game_session_id = @param_val_1"; return TimeSpan.FromSeconds((long)GetDataTable(NowQuery).Rows[0]["NOW"] - (uint)GetDataTable(CreatedAtQuery, SessionID).Rows[0]["created_at"]); } }
+        private TimeSpan StartedElapsed { get { string NowQuery = "SELECT UNIX_TIMESTAMP() AS NOW"; string StartedAtQuery = "SELECT started_at FROM game_sessions WHERE game_session_id = @param_val_1"; return TimeSpan.FromSeconds((long)GetDataTable(NowQuery).Rows[0]["NOW"] - (int)GetDataTable(StartedAtQuery, SessionID).Rows[0]["started_at"]); } }
         public int CurrentQuestionNum { get { return Questions.IndexOf(CurrentQuestion) + 1; } }
         private bool GotQuestions { get { return Questions.Count > 0; } }
 
@@ -233,10 +233,10 @@ namespace ALVEZO.Classes
                 Players.Instance.Invoke(new Action(() => Players.Instance.InfoSplash.Text = "Game Found!"));
                 Console.WriteLine("Game Pending. Acquiring game key, searching for players.");
 
-                string param_val_1 = "SELECT * \r\n" +
+                string SessionKeyQuery = "SELECT * \r\n" +
                                            "FROM game_sessions \r\n" +
                                            "WHERE game_session_id = @param_val_1";
-                DataTable dtSessionKey = GetDataTable(param_val_1, SessionID);
+                DataTable dtSessionKey = GetDataTable(SessionKeyQuery, SessionID);
                 string Key = dtSessionKey.Rows[0]["key"].ToString();
                 Players.Instance.Invoke(new Action(() => Players.Instance.ShowKey(Key)));
 
@@ -248,8 +248,8 @@ namespace ALVEZO.Classes
 
                 if (!GotStartTime)
                 {
-                    string param_val_2 = "SELECT start_timer FROM game_timers WHERE game_id = @param_val_1";
-                    TimeSpan TimeToStart = TimeSpan.FromMinutes((uint)GetDataTable(param_val_2, GameID).Rows[0]["start_timer"]).Subtract(CreatedElapsed);
+                    string StartTimerQuery = "SELECT start_timer FROM game_timers WHERE game_id = @param_val_1";
+                    TimeSpan TimeToStart = TimeSpan.FromMinutes((uint)GetDataTable(StartTimerQuery, GameID).Rows[0]["start_timer"]).Subtract(CreatedElapsed);
                     if (TimeToStart.TotalMinutes > 0) Players.Instance.Invoke(new Action(() => Players.Instance.SetupTimer((int)TimeToStart.TotalMinutes, TimeToStart.Seconds, "pending")));
                     GotStartTime = true;
                 }
@@ -257,11 +257,11 @@ namespace ALVEZO.Classes
                 if (!ActivatedPlayers)
                 {
                     ActivatedPlayers = true;
-                    string param_val_3 = "UPDATE session_participants\r\n" +
+                    string ActivatePlayersUpdate = "UPDATE session_participants\r\n" +
                                                "SET status = @param_val_1 \r\n" +
                                                "WHERE session_id = @param_val_2\r\n" +
                                                "AND   status = @param_val_3";
-                    ModifyTable(param_val_3, "active", SessionID, "reserved");
+                    ModifyTable(ActivatePlayersUpdate, "active", SessionID, "reserved");
                 }
             }
             else
@@ -272,20 +272,20 @@ namespace ALVEZO.Classes
                     if (!GotQuestions)
                     {
                         Console.WriteLine("Building question set.");
-                        string param_val_4 = $"SELECT * FROM game_sessions WHERE game_session_id = @param_val_1";
+                        string SessionQuery = $"SELECT * FROM game_sessions WHERE game_session_id = @param_val_1";
                         Tools.Debug("BRAIN", 264);
 
-                        DataTable dt = GetDataTable(param_val_4, SessionID);
+                        DataTable dt = GetDataTable(SessionQuery, SessionID);
                         BuildQuestionSet();
                     }
 
                     Tools.Debug("BRAIN", 269);
                     if (!GotEndTime)
                     {
-                        string param_val_5 = "SELECT time_limit FROM games WHERE game_id = @param_val_1";
+                        string TimeLimitQuery = "SELECT time_limit FROM games WHERE game_id = @param_val_1";
                         Tools.Debug("BRAIN", 281);
 
-                        TimeSpan TimeToFinish = TimeSpan.FromMinutes((uint)GetDataTable(param_val_5, GameID).Rows[0]["time_limit"]).Subtract(StartedElapsed);
+                        TimeSpan TimeToFinish = TimeSpan.FromMinutes((uint)GetDataTable(TimeLimitQuery, GameID).Rows[0]["time_limit"]).Subtract(StartedElapsed);
                         if (TimeToFinish.TotalMinutes > 0) Players.Instance.Invoke(new Action(() => Players.Instance.SetupTimer((int)TimeToFinish.TotalMinutes, TimeToFinish.Seconds, "inProgress")));
                         else Players.Instance.Invoke(new Action(() => Players.Instance.SetupTimer(0, 0, "inProgress")));
                         GotEndTime = true;
@@ -467,19 +467,19 @@ namespace ALVEZO.Classes
 
         private bool WaitForWagers()
         {
-            string param_val_1 = "SELECT COUNT(participant_id) AS players\r\n" +
+            string PlayerCountQuery = "SELECT COUNT(participant_id) AS players\r\n" +
                                        "FROM session_participants\r\n" +
                                        "WHERE session_id = @param_val_1";
-            string param_val_2 = "SELECT COUNT(session_participant_id) AS wagers\r\n" +
+            string WagerCountQuery = "SELECT COUNT(session_participant_id) AS wagers\r\n" +
                                        "FROM participant_wager\r\n" +
                                        "WHERE session_question_id = @param_val_1";
-            string param_val_3 = "SELECT session_question_id \r\n" +
+            string CurrentQuestionQuery = "SELECT session_question_id \r\n" +
                                        "FROM session_questions \r\n" +
                                        "WHERE session_id = @param_val_1 AND current = 1 AND passed = 0";
 
-            DataTable dtPlayers = GetDataTable(param_val_1, SessionID);
-            DataTable dtWagers = GetDataTable(param_val_2, CurrentQuestion.ID);
-            DataTable dtCurrentQuestion = GetDataTable(param_val_3, SessionID);
+            DataTable dtPlayers = GetDataTable(PlayerCountQuery, SessionID);
+            DataTable dtWagers = GetDataTable(WagerCountQuery, CurrentQuestion.ID);
+            DataTable dtCurrentQuestion = GetDataTable(CurrentQuestionQuery, SessionID);
 
             try
             {
@@ -497,7 +497,7 @@ namespace ALVEZO.Classes
 
         private Question DynamicQuestion()
         {
-            string param_val_1 = "SELECT\r\n" +
+            string QuestionQuery = "SELECT\r\n" +
                                         "    session_question_id, \r\n" +
                                         "    title, \r\n" +
                                         "    type, \r\n" +
@@ -517,7 +517,7 @@ namespace ALVEZO.Classes
                                       "WHERE\r\n" +
                                       "    session_question_id = @param_val_1";
 
-            Question q = new Question(GetDataTable(param_val_1, SessionID).Rows[0], false);
+            Question q = new Question(GetDataTable(QuestionQuery, SessionID).Rows[0], false);
             if (q.Type != "Q1A") q.dtAnswers = GetDataTable(AnswerQuery, q.ID);
 
             return q;
@@ -561,7 +561,7 @@ namespace ALVEZO.Classes
 
             if ((dtCurrentQuestion.Rows.Count > 0) && ((uint)dtCurrentQuestion.Rows[0]["session_question_id"] == CurrentQuestion.ID))
             {
-                string param_val_1 = "SELECT answer, session_participant_id \r\n" +
+                string ResponseQuery = "SELECT answer, session_participant_id \r\n" +
                                            "FROM participant_answers \r\n" +
                                            "WHERE session_participant_id = @param_val_1 \r\n" +
                                            "AND session_id = @param_val_2\r\n" +
@@ -570,7 +570,7 @@ namespace ALVEZO.Classes
                                            "LIMIT 1";
                 Tools.Debug("BRAIN", 451);
 
-                DataTable ResponseTable = GetDataTable(param_val_1, BuzzID, SessionID, CurrentQuestion.ID);
+                DataTable ResponseTable = GetDataTable(ResponseQuery, BuzzID, SessionID, CurrentQuestion.ID);
 
                 if (ResponseTable.Rows.Count <= 0)
                     return NextFunction.CheckResponse;
@@ -598,60 +598,60 @@ namespace ALVEZO.Classes
 
         public void InjectBuzzIn(int PlayerNumber)
         {
-            string param_val_1 = "SELECT buzzer_available\r\n" +
+            string BuzzerAvailableQuery = "SELECT buzzer_available\r\n" +
                                         "FROM game_sessions\r\n" +
                                         "WHERE game_session_id = @param_val_1";
 
-            string param_val_2 = "SELECT count(answer)\r\n" +
+            string CorrectAnswerCountQuery = "SELECT count(answer)\r\n" +
                                  "FROM participant_answers \r\n" +
                                  "WHERE answer = @param_val_1\r\n" +
                                  "AND session_id = @param_val_2\r\n" +
                                  "AND question_id = @param_val_3";
 
-            string param_val_3 = "SELECT participant_id\r\n" +
+            string ParticipantsQuery = "SELECT participant_id\r\n" +
                                         "FROM session_participants\r\n" +
                                         "WHERE session_id = @param_val_1\r\n" +
                                         "ORDER BY participant_id ASC";
 
-            string param_val_4 = "SELECT count(*)\r\n" +
+            string PlayerAnswerCountQuery = "SELECT count(*)\r\n" +
                                  "FROM participant_answers\r\n" +
                                  "WHERE session_participant_id = @param_val_1\r\n" +
                                  "AND question_id = @param_val_2\r\n" +
                                  "AND session_id = @param_val_3";
 
-            string param_val_5 = "UPDATE game_sessions \r\n" +
+            string BuzzInUpdate = "UPDATE game_sessions \r\n" +
                                  "SET buzzer_user_id = @param_val_1,\r\n" +
                                  "    buzzer_available = 0\r\n" +
                                  "WHERE game_session_id = @param_val_2";
 
-            string param_val_8 = "INSERT INTO participant_answers \r\n" +
+            string AnswerInsert = "INSERT INTO participant_answers \r\n" +
                                  "SET session_participant_id = @param_val_1,\r\n" +
                                  "    question_id = @param_val_2,\r\n" +
                                  "    session_id = @param_val_3,\r\n" +
                                  "    answer = @param_val_4,\r\n" +
                                  "    type = @param_val_5";
 
-            if ((uint)GetDataTable(param_val_1, SessionID).Rows[0][0] < 1)
+            if ((uint)GetDataTable(BuzzerAvailableQuery, SessionID).Rows[0][0] < 1)
             {
                 Players.Instance.BuzzedIn = false;
                 return;
             }
 
-            if ((long)GetDataTable(param_val_2, "correct", SessionID, CurrentQuestion.ID).Rows[0][0] > 0)
+            if ((long)GetDataTable(CorrectAnswerCountQuery, "correct", SessionID, CurrentQuestion.ID).Rows[0][0] > 0)
             {
                 Players.Instance.BuzzedIn = false;
                 return;
             }
 
-            uint InjectedID = (uint)GetDataTable(param_val_3, SessionID).Rows[PlayerNumber - 1][0];
-            if ((long)GetDataTable(param_val_4, InjectedID, CurrentQuestion.ID, SessionID).Rows[0][0] > 0)
+            uint InjectedID = (uint)GetDataTable(ParticipantsQuery, SessionID).Rows[PlayerNumber - 1][0];
+            if ((long)GetDataTable(PlayerAnswerCountQuery, InjectedID, CurrentQuestion.ID, SessionID).Rows[0][0] > 0)
             {
                 Players.Instance.BuzzedIn = false;
                 return;
             }
 
-            ModifyTable(param_val_5, InjectedID, SessionID);
-            ModifyTable(param_val_8, InjectedID, CurrentQuestion.ID, SessionID, "", "manual");
+            ModifyTable(BuzzInUpdate, InjectedID, SessionID);
+            ModifyTable(AnswerInsert, InjectedID, CurrentQuestion.ID, SessionID, "", "manual");
         }
         #endregion
         #region Multiple Choice QMA Answers
@@ -748,20 +748,20 @@ namespace ALVEZO.Classes
             uint session_question_id = CurrentQuestion.ID;
             string answer = CurrentQuestion.Answers[ResponseValue - 65];
 
-            string param_val_1 = "INSERT INTO participant_answers \r\n" +
+            string AnswerInsert = "INSERT INTO participant_answers \r\n" +
                                        "SET session_participant_id = @param_val_1, \r\n" +
                                        "    question_id = @param_val_2, \r\n" +
                                        "    answer = @param_val_3, \r\n" +
                                        "    session_id = @param_val_4,\r\n" +
                                        "    type = @param_val_5";
-            string param_val_2 = "SELECT session_participant_id \r\n" +
+            string PlayerAnswerQuery = "SELECT session_participant_id \r\n" +
                                        "FROM participant_answers \r\n" +
                                        "WHERE session_id = @param_val_1 \r\n" +
                                        "AND session_participant_id = @param_val_2 \r\n" +
                                        "AND question_id = @param_val_3";
 
-            if (GetDataTable(param_val_2, SessionID, participant_id, CurrentQuestion.ID).Rows.Count == 0)
-                ModifyTable(param_val_1, participant_id, CurrentQuestion.ID, answer, SessionID, CurrentQuestion.Type);
+            if (GetDataTable(PlayerAnswerQuery, SessionID, participant_id, CurrentQuestion.ID).Rows.Count == 0)
+                ModifyTable(AnswerInsert, participant_id, CurrentQuestion.ID, answer, SessionID, CurrentQuestion.Type);
         }
         #endregion
 
@@ -798,7 +798,7 @@ namespace ALVEZO.Classes
         {
             Players.Instance.Invoke(new Action(() => Players.Instance.InfoSplash.Text = "Building question set..."));
 
-            string param_val_1 = "SELECT\r\n" +
+            string QuestionQuery = "SELECT\r\n" +
                                         "    session_question_id, \r\n" +
                                         "    title, \r\n" +
                                         "    type, \r\n" +
@@ -817,7 +817,7 @@ namespace ALVEZO.Classes
                                         "WHERE\r\n" +
                                         "    session_question_id = @param_val_1";
 
-            string param_val_2 = "SELECT\r\n" +
+            string ImageQuery = "SELECT\r\n" +
                                         "    session_question_id, \r\n" +
                                         "    image\r\n" +
                                         "FROM\r\n" +
@@ -825,7 +825,7 @@ namespace ALVEZO.Classes
                                         "WHERE\r\n" +
                                         "    game_id = @param_val_1";
 
-            string query4wagers = "SELECT\r\n" +
+            string TypedAnswerQuery = "SELECT\r\n" +
                                   "	session_question_id\r\n" +
                                   "FROM\r\n" +
                                   "	session_allow_typed_answers\r\n" +
@@ -842,32 +842,32 @@ namespace ALVEZO.Classes
 
             Thread.Sleep(5000);
             
-            DataTable qQuery = GetDataTable(param_val_1, GameID, SessionID);
+            DataTable dtQuestions = GetDataTable(QuestionQuery, GameID, SessionID);
             //get the list of typed answer questions in this session
-            DataTable TypedAnswerInfo = GetDataTable(query4wagers, SessionID);
+            DataTable TypedAnswerInfo = GetDataTable(TypedAnswerQuery, SessionID);
 
             Tools.Debug("BRAIN", 600);
-            DataTable iQuery = GetDataTable(param_val_2, GameID);
+            DataTable dtImages = GetDataTable(ImageQuery, GameID);
 
-            qQuery.Rows.OfType<DataRow>().ToList().ForEach(x =>
+            dtQuestions.Rows.OfType<DataRow>().ToList().ForEach(x =>
                 {
                 //determine if the question is a typed answer qustion
-                bool isWagerQuestion = TypedAnswerInfo.AsEnumerable().Any(DR => DR.Field<uint>("session_question_id") == x.Field<uint>("session_question_id"));
+                bool isTypedAnswerQuestion = TypedAnswerInfo.AsEnumerable().Any(DR => DR.Field<uint>("session_question_id") == x.Field<uint>("session_question_id"));
 
-                    Question q = new Question(x, isWagerQuestion);
+                    Question q = new Question(x, isTypedAnswerQuestion);
                     if (x["type"].ToString() != "Q1A") q.dtAnswers = GetDataTable(AnswerQuery, x["session_question_id"].ToString());
                     Questions.Add(q);
                 });
 
             Tools.Debug("BRAIN", 611);
 
-            if (iQuery.Rows.Count > 0)
+            if (dtImages.Rows.Count > 0)
             {
                 Players.Instance.Invoke(new Action(() => Players.Instance.InfoSplash.Text = "Preparing to get round image files..."));
 
                 Tools.Debug("BRAIN", 600);
 
-                iQuery.Rows.OfType<DataRow>().ToList().ForEach(x =>
+                dtImages.Rows.OfType<DataRow>().ToList().ForEach(x =>
                 {
                     string imageFilePath = Path.Combine(Tools.TriviaImagePath.FullName, x["image"].ToString().Split('/')[1].ToFileSafeString());
                     if (!File.Exists(imageFilePath))
@@ -1003,11 +1003,11 @@ namespace ALVEZO.Classes
                 MySqlCommand cmd;
                 DataSet hstDataSet;
                 MySqlDataAdapter dataAdapter;
-                string param_val_1 =
+                string LoginQuery =
                     "SELECT is_login FROM users WHERE user_id = @param_val_1";
                 hstDataSet = new DataSet();
                 dataAdapter = new MySqlDataAdapter();
-                cmd = new MySqlCommand(param_val_1, conn);
+                cmd = new MySqlCommand(LoginQuery, conn);
                 cmd.Parameters.AddWithValue("@param_val_1", UserID);
                 cmd.CommandType = CommandType.Text;
                 dataAdapter.SelectCommand = cmd;
