@@ -275,7 +275,7 @@ namespace ALVEZO.Classes
                         string SessionQuery = $"SELECT * FROM game_sessions WHERE game_session_id = @param_val_1";
                         Tools.Debug("BRAIN", 264);
 
-                        DataTable dt = GetDataTable(SessionQuery, SessionID);
+                        GetDataTable(SessionQuery, SessionID);
                         BuildQuestionSet();
                     }
 
@@ -388,14 +388,14 @@ namespace ALVEZO.Classes
 
             if (CurrentQuestion != null)
             {
-                if (CurrentQuestion.ID != (int)(uint)dtQuestion.Rows[0]["session_question_id"])
+                if (CurrentQuestion.ID != (uint)dtQuestion.Rows[0]["session_question_id"])
                 {
                     if ((!CurrentQuestion.IsAnswered) && (CurrentQuestion.Type != "Q1A"))
                         CheckAllResponses(true);
 
-                    if (Questions.Count(x => (int)x.ID == (int)(uint)dtQuestion.Rows[0]["session_question_id"]) > 0)
+                    if (Questions.Count(x => x.ID == (uint)dtQuestion.Rows[0]["session_question_id"]) > 0)
                     {
-                        CurrentQuestion = Questions.Where(x => (int)x.ID == (int)(uint)dtQuestion.Rows[0]["session_question_id"]).First();
+                        CurrentQuestion = Questions.Where(x => x.ID == (uint)dtQuestion.Rows[0]["session_question_id"]).First();
                         if (IsWagerQuestion())
                         {
                             if (CurrentQuestion == Questions.Last())
@@ -424,9 +424,9 @@ namespace ALVEZO.Classes
             }
             else
             {
-                if (Questions.Where(x => (int)x.ID == (int)(uint)dtQuestion.Rows[0]["session_question_id"]).Count() > 0)
+                if (Questions.Where(x => x.ID == (uint)dtQuestion.Rows[0]["session_question_id"]).Count() > 0)
                 {
-                    CurrentQuestion = Questions.Where(x => (int)x.ID == (int)(uint)dtQuestion.Rows[0]["session_question_id"]).Single();
+                    CurrentQuestion = Questions.Where(x => x.ID == (uint)dtQuestion.Rows[0]["session_question_id"]).Single();
                     if (IsWagerQuestion())
                     {
                         if (CurrentQuestion == Questions.Last())
@@ -745,7 +745,6 @@ namespace ALVEZO.Classes
                                   "ORDER BY participant_id ASC";
 
             uint participant_id = (uint)GetDataTable(command, SessionID).Rows[PlayerNumber - 1][0];
-            uint session_question_id = CurrentQuestion.ID;
             string answer = CurrentQuestion.Answers[ResponseValue - 65];
 
             string AnswerInsert = "INSERT INTO participant_answers \r\n" +
@@ -953,16 +952,13 @@ namespace ALVEZO.Classes
             HTTPGet HTTP = new HTTPGet();
             HTTP.Request(Settings.Default.CheckIPUrl);
 
-            string[] a = HTTP.ResponseBody.Split(':');
-            if (a[0] == "No Server Response")
+            string[] ResponseParts = HTTP.ResponseBody.Split(':');
+            if (ResponseParts[0] == "No Server Response")
             {
                 Console.WriteLine("IP Request timed out. Attempting again.");
                 return GetIPAddress();
             }
-            string a2 = a[1].Substring(1);
-            string[] a3 = a2.Split('<');
-            string a4 = a3[0];
-            return a4;
+            return ResponseParts[1].Substring(1).Split('<')[0];
         }
 
         private void FTPGet(string file)
