@@ -48,7 +48,7 @@ namespace ALVEZO.Forms
             this.pnlReleaseDate = new GraphicsLib.GraphicsPanel();
             this.lblReleaseDate = new gLabel.gLabel();
             this.tipFlickerFix = new System.Windows.Forms.ToolTip(this.components);
-            this.tabVolme = new System.Windows.Forms.TabPage();
+            this.tabVolume = new System.Windows.Forms.TabPage();
             this.ucSoundControl1 = new ALVEZO.Controls.OptionControls.ucSoundControl();
             this.tlpApplyOkayCancel.SuspendLayout();
             this.tabScoring.SuspendLayout();
@@ -63,7 +63,7 @@ namespace ALVEZO.Forms
             this.tabFlashSettings.SuspendLayout();
             this.tabHelpAbout.SuspendLayout();
             this.pnlReleaseDate.SuspendLayout();
-            this.tabVolme.SuspendLayout();
+            this.tabVolume.SuspendLayout();
             this.SuspendLayout();
             // 
             // tlpApplyOkayCancel
@@ -300,7 +300,7 @@ namespace ALVEZO.Forms
             this.tabAppearance.Controls.Add(this.tabFonts);
             this.tabAppearance.Controls.Add(this.tabFlashSettings);
             this.tabAppearance.Controls.Add(this.tabScoring);
-            this.tabAppearance.Controls.Add(this.tabVolme);
+            this.tabAppearance.Controls.Add(this.tabVolume);
             this.tabAppearance.Controls.Add(this.tabHelpAbout);
             this.tabAppearance.Dock = System.Windows.Forms.DockStyle.Top;
             this.tabAppearance.Location = new System.Drawing.Point(0, 0);
@@ -432,16 +432,16 @@ namespace ALVEZO.Forms
             // 
             this.tipFlickerFix.ShowAlways = true;
             // 
-            // tabVolme
+            // tabVolume
             // 
-            this.tabVolme.Controls.Add(this.ucSoundControl1);
-            this.tabVolme.Location = new System.Drawing.Point(4, 22);
-            this.tabVolme.Name = "tabVolme";
-            this.tabVolme.Padding = new System.Windows.Forms.Padding(3);
-            this.tabVolme.Size = new System.Drawing.Size(512, 447);
-            this.tabVolme.TabIndex = 5;
-            this.tabVolme.Text = "Volume";
-            this.tabVolme.UseVisualStyleBackColor = true;
+            this.tabVolume.Controls.Add(this.ucSoundControl1);
+            this.tabVolume.Location = new System.Drawing.Point(4, 22);
+            this.tabVolume.Name = "tabVolume";
+            this.tabVolume.Padding = new System.Windows.Forms.Padding(3);
+            this.tabVolume.Size = new System.Drawing.Size(512, 447);
+            this.tabVolume.TabIndex = 5;
+            this.tabVolume.Text = "Volume";
+            this.tabVolume.UseVisualStyleBackColor = true;
             // 
             // ucSoundControl1
             // 
@@ -479,7 +479,7 @@ namespace ALVEZO.Forms
             this.tabFlashSettings.ResumeLayout(false);
             this.tabHelpAbout.ResumeLayout(false);
             this.pnlReleaseDate.ResumeLayout(false);
-            this.tabVolme.ResumeLayout(false);
+            this.tabVolume.ResumeLayout(false);
             this.ResumeLayout(false);
 
         }
@@ -513,7 +513,7 @@ namespace ALVEZO.Forms
         private System.Windows.Forms.TableLayoutPanel tlpStaticPreferences;
         private ALVEZO.Controls.OptionControls.ucGradientSettings GradientControl;
         private ALVEZO.Controls.OptionControls.ucFontControls FontSettings;
-        private System.Windows.Forms.TabPage tabVolme;
+        private System.Windows.Forms.TabPage tabVolume;
         private ALVEZO.Controls.OptionControls.ucSoundControl ucSoundControl1;
     }
 }
