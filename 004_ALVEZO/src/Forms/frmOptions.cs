@@ -91,10 +91,9 @@ namespace ALVEZO.Forms
             rbnMajority.Button.CheckedChanged += new EventHandler(SetSurveyType);
 
             // Get the release date and show it to the user
-            String asse = Assembly.GetExecutingAssembly().Location;
             // The shown date is the assembly file's last write time, so copying or touching the
             // file changes it.
-            DateTime d = new FileInfo(asse).LastWriteTime;
+            DateTime d = new FileInfo(Assembly.GetExecutingAssembly().Location).LastWriteTime;
             lblReleaseDate.Text = "RELEASE DATE" + Environment.NewLine + "--------------" + Environment.NewLine + d.Date.ToString("MM/dd/yyyy") + Environment.NewLine + "--------------";
         }
 

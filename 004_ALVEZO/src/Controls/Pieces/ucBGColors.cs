@@ -60,7 +60,6 @@ namespace ALVEZO.Controls.Pieces
             set
             {
                 _Style = value;
-                bool TurnOn;
                 // Picture disables the panel. Solid uses only the first color. Gradient enables
                 // both. Both leave First as the slider target.
                 switch (value)
@@ -69,13 +68,13 @@ namespace ALVEZO.Controls.Pieces
                         this.Enabled = false;
                         break;
                     case DrawStyle.Solid:
-                        rbnPrimaryColor.Button.Checked = TurnOn = true;
-                        this.Enabled = TurnOn;
+                        rbnPrimaryColor.Button.Checked = true;
+                        this.Enabled = true;
                         rbnSecondaryColor.Enabled = false;
                         break;
                     case DrawStyle.Gradient:
-                        rbnSecondaryColor.Enabled = TurnOn = true;
-                        this.Enabled = TurnOn;
+                        rbnSecondaryColor.Enabled = true;
+                        this.Enabled = true;
                         if (!rbnPrimaryColor.Button.Checked)
                             rbnPrimaryColor.Button.Checked = true;
                         break;
