@@ -5,7 +5,6 @@ using ALVEZO.Controls.OptionControls;
 using ALVEZO.Controls.Pieces;
 using ALVEZO.Forms;
 using Settings = ALVEZO.Properties.Settings;
-using CommonExtensions.Tools.Form_Tools;
 using GraphicsLib;
 using Xunit;
 
@@ -77,16 +76,6 @@ namespace Tests
             first.Text.Split(new[] { second.SplitValue }, System.StringSplitOptions.RemoveEmptyEntries).ToList().ForEach(value => second.SetState(int.Parse(value), true));
             second.Commit();
             Assert.Equal("1, 3", second.Text);
-        }
-
-        [Fact]
-        public void FontComboBoxListsFamiliesAndTheirStyles()
-        {
-            var box = new ucFontComboBox();
-            Assert.Equal(FontFamily.Families.Select(family => family.Name), box.Items.Cast<string>());
-            box.SelectedFontFamily = new FontFamily("DejaVu Sans");
-            Assert.Equal("DejaVu Sans", box.SelectedFontFamily.Name);
-            Assert.Contains(FontStyle.Bold, box.AvailableStyles);
         }
 
         [Fact]

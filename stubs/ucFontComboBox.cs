@@ -1,3 +1,6 @@
+// Stand-in for the outside CommonExtensions.Tools.Form_Tools.ucFontComboBox control, which no
+// package registry serves: a drop-down of the installed font families. Only the members this
+// project calls are here.
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
