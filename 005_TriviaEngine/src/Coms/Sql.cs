@@ -407,7 +407,7 @@ namespace TriviaEngine.Coms
             {
                 // Checking names first turns a missing table into InvalidOperationException
                 // instead of the null that DataTableCollection returns.
-                if ((from DataTable DT in _ds.Tables.Cast<DataTable>() select DT.TableName).Contains(key))
+                if ((from DataTable DT in _ds.Tables select DT.TableName).Contains(key))
                     return _ds.Tables[key];
                 else
                     throw new InvalidOperationException($"Cannot retrieve table {key} : Table does not exist.");
