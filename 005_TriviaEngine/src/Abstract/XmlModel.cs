@@ -104,6 +104,44 @@ namespace TriviaEngine.Abstract
         #region Internal Accessor
 
         /// <summary>
+        /// Before a read or a write, a missing root attribute is copied from Default. Throws
+        /// NullReferenceException when Default's root lacks the attribute too.
+        /// </summary>
+        private void copyMissingRootAttribute( string property )
+        {
+            if( _source.Root.Attribute( property ) == null )
+            {
+                _source.Root.SetAttributeValue( property, Default.Root.Attribute( property ).Value );
+            }
+        }
+        /// <summary>
+        /// Before a read or a write, a missing element is copied from Default. Adding an element
+        /// that already belongs to Default's document clones it, so Default is not changed. If
+        /// Default lacks the element, Add(null) adds nothing.
+        /// </summary>
+        private void copyMissingElement( string property )
+        {
+            if( _source.Root.Element( property ) == null )
+            {
+                _source.Root.Add( Default.Root.Element( property ) );
+            }
+        }
+        /// <summary>
+        /// Copies the whole default element when it is missing, or only the missing attribute when
+        /// the element exists.
+        /// </summary>
+        private void copyMissingAttribute( string property, string attribute )
+        {
+            if( _source.Root.Element( property ) == null )
+            {
+                _source.Root.Add( Default.Root.Element( property ) );
+            }
+            else if( _source.Root.Element( property ).Attribute( attribute ) == null )
+            {
+                _source.Root.Element( property ).SetAttributeValue( attribute, Default.Root.Element( property ).Attribute( attribute ).Value );
+            }
+        }
+        /// <summary>
         /// When the document has no root, it is rebuilt around a copy of Default's root.
         /// </summary>
         protected virtual T getFromRoot<T>()
@@ -117,39 +155,19 @@ namespace TriviaEngine.Abstract
         }
         protected virtual T getFromRootAttribute<T>( string property )
         {
-            if( _source.Root.Attribute( property ) == null )
-            {
-                // Throws NullReferenceException when Default's root lacks the attribute too.
-                _source.Root.SetAttributeValue( property, Default.Root.Attribute( property ).Value );
-            }
+            copyMissingRootAttribute( property );
 
             return XME.Read<T>( _source.Root.Attribute( property ) );
         }
         protected virtual T getFromElement<T>( string property )
         {
-            if( _source.Root.Element( property ) == null )
-            {
-                // Adding an element that already belongs to Default's document clones it, so
-                // Default is not changed. If Default lacks the element, Add(null) adds nothing.
-                _source.Root.Add( Default.Root.Element( property ) );
-            }
+            copyMissingElement( property );
 
             return XME.Read<T>( _source.Root.Element( property ) );
         }
-        /// <summary>
-        /// Copies the whole default element when it is missing, or only the missing attribute when
-        /// the element exists.
-        /// </summary>
         protected virtual T getFromAttribute<T>( string property, string attribute )
         {
-            if( _source.Root.Element( property ) == null )
-            {
-                _source.Root.Add( Default.Root.Element( property ) );
-            }
-            else if( _source.Root.Element( property ).Attribute( attribute ) == null )
-            {
-                _source.Root.Element( property ).SetAttributeValue( attribute, Default.Root.Element( property ).Attribute( attribute ).Value );
-            }
+            copyMissingAttribute( property, attribute );
 
             return XME.Read<T>( _source.Root.Element( property ).Attribute( attribute ) );
         }
@@ -171,10 +189,7 @@ namespace TriviaEngine.Abstract
         }
         protected virtual XmlModel getModelFromElement<XmlModel>( string property ) where XmlModel : TriviaEngine.Abstract.XmlModel
         {
-            if( _source.Root.Element( property ) == null )
-            {
-                _source.Root.Add( Default.Root.Element( property ) );
-            }
+            copyMissingElement( property );
 
             // Subscribing to Changed lets edits in the child model reach this model's handler.
             var isrc = Activator.CreateInstance( typeof( XmlModel ), _source.Root.Element( property ) ) as XmlModel;
@@ -193,10 +208,7 @@ namespace TriviaEngine.Abstract
         }
         protected virtual IEnumerable<T> getCollectionFromElement<T>( string property )
         {
-            if( _source.Root.Element( property ) == null )
-            {
-                _source.Root.Add( Default.Root.Element( property ) );
-            }
+            copyMissingElement( property );
 
             return XME.ReadCollection<T>( _source.Root.Element( property ) );
         }
@@ -217,10 +229,7 @@ namespace TriviaEngine.Abstract
         }
         protected virtual IEnumerable<XmlModel> getModelCollectionFromElement<XmlModel>( string property ) where XmlModel : TriviaEngine.Abstract.XmlModel
         {
-            if( _source.Root.Element( property ) == null )
-            {
-                _source.Root.Add( Default.Root.Element( property ) );
-            }
+            copyMissingElement( property );
 
             return _source.Root.Element( property ).Elements().Select( e => {
                 var isrc = Activator.CreateInstance( typeof( XmlModel ), e ) as XmlModel;
@@ -229,16 +238,6 @@ namespace TriviaEngine.Abstract
             } );
         }
 
-        /// <summary>
-        /// Before a write, a missing element is copied from Default, as the getters do before a read.
-        /// </summary>
-        private void copyMissingElement( string property )
-        {
-            if( _source.Root.Element( property ) == null )
-            {
-                _source.Root.Add( Default.Root.Element( property ) );
-            }
-        }
         protected virtual void setToRoot<T>( T value )
         {
             XME.Write<T>( _source.Root, value );
@@ -247,10 +246,7 @@ namespace TriviaEngine.Abstract
         }
         protected virtual void setToRootAttribute<T>( string property, T value )
         {
-            if( _source.Root.Attribute( property ) == null )
-            {
-                _source.Root.SetAttributeValue( property, Default.Root.Attribute( property ).Value );
-            }
+            copyMissingRootAttribute( property );
 
             XME.Write<T>( _source.Root.Attribute( property ), value );
 
@@ -266,14 +262,7 @@ namespace TriviaEngine.Abstract
         }
         protected virtual void setToAttribute<T>( string property, string attribute, T value )
         {
-            if( _source.Root.Element( property ) == null )
-            {
-                _source.Root.Add( Default.Root.Element( property ) );
-            }
-            else if( _source.Root.Element( property ).Attribute( attribute ) == null )
-            {
-                _source.Root.Element( property ).SetAttributeValue( attribute, Default.Root.Element( property ).Attribute( attribute ).Value );
-            }
+            copyMissingAttribute( property, attribute );
 
             XME.Write<T>( _source.Root.Element( property ).Attribute( attribute ), value );
 
