@@ -146,8 +146,7 @@ namespace TriviaEngine.Coms
                         Adapter.SelectCommand.Connection = MSQCon;
                         // The table is already in the DataSet (SetAdapter put it there); it is
                         // cleared so a reload does not append the same rows a second time.
-                        if (_ds.Tables.Contains(Table))
-                            _ds.Tables[Table].Clear();
+                        _ds.Tables[Table].Clear();
                         Tasks.Add(Adapter.FillAsync(_ds, Table));
 
                     }
